@@ -1,0 +1,15 @@
+namespace i_KurierBRITEREX
+{
+    static class Extend
+    {
+        //Metoda rozszerzajaca
+        public static string isNullOrEnpty(this string x, string def)
+        {
+            // Returns def for both null and empty input.
+            if (string.IsNullOrEmpty(x))
+                return def;
+
+            return x;
+        }
+    }
+}

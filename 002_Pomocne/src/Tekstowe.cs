@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ADODB;
 using Pomocne;
 
 namespace Pomocne

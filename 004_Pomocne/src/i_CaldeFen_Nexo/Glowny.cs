@@ -1,0 +1,13 @@
+using System;
+using Telerik.WinControls.UI;
+
+namespace i_CaldeFen_Nexo
+{
+    public partial class Glowny : RadForm
+    {
+        public Glowny()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -872,7 +872,7 @@ namespace NexoHelperClass.Core
             {
                 if (Kontrahent_DodajPodmiot(preZam.Nabywca) == false)
                 {
-                    throw new Exception("Błąd, ponieważ nie można było dodać kontrahenta:\n\n" + errory_DodawaniaKontrahentow);
+                    throw new Exception("Błąd, ponieważ nie można było dodać kontrahenta:\n\n" + warningi_DodawaniaKontrahentow);
                 }
             }
 
@@ -939,7 +939,7 @@ namespace NexoHelperClass.Core
 
                 Zamowienie.Pozycje
                     .Dodaj(asor, pozycja.Ilosc, asor.JednostkaSprzedazy)
-                    .Cena.NettoPoRabacie = pozycja.CenaBruttoPoRabacie;
+                    .Cena.BruttoPoRabacie = pozycja.CenaBruttoPoRabacie;
             }
         }
 

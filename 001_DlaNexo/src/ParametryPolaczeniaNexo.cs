@@ -111,7 +111,7 @@ namespace DlaNexo
                         }
 
                         this.radUserSQL.Enabled = !radAutentykacja.Checked;
-                        this.radHasloUzytkownika.Enabled = !radAutentykacja.Checked;
+                        this.radUserSQLHaslo.Enabled = !radAutentykacja.Checked;
                     }
                     else if (s.IndexOf("User ID", 0) > -1)
                         radUserSQL.Text = s.Substring((s.IndexOf("=", 0) + 1));

@@ -73,8 +73,9 @@ namespace Telerik.WinControls.UI
                     return;
                 StateChangingEventArgs args = new StateChangingEventArgs(ToggleState, value ? ToggleState.On : ToggleState.Off);
                 ToggleStateChanging?.Invoke(this, args);
+                // Przez CheckState, bo w Mono ustawienie Checked nie zgłasza CheckStateChanged.
                 if (!args.Cancel)
-                    base.Checked = value;
+                    CheckState = value ? CheckState.Checked : CheckState.Unchecked;
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using i_CaldeFen.Model;
 
 namespace i_CaldeFen
 {

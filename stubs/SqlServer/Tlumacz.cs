@@ -199,10 +199,8 @@ namespace SqlServer
                         nowa = !(pierwszy.Jest("UPDATE") && !setWUpdate);
                     else if (l.Jest("TRAN") || l.Jest("TRANSACTION"))
                         nowa = false;
-                    else if (l.Jest("END") && (pierwszy.Jest("BEGIN") && biezaca.Count == 1))
-                        nowa = true;
                     else if (PoczatkiInstrukcji.Contains(l.S))
-                        nowa = !(l.Jest("DELETE") && pierwszy.Jest("ON")) && !(poprzedni.Jest("ON") || poprzedni.Jest("BEGIN") || poprzedni.Jest("COMMIT") || poprzedni.Jest("ROLLBACK"));
+                        nowa = !poprzedni.Jest("ON");
                     if (nowa)
                         Zamknij(wynik, ref biezaca);
                 }

@@ -168,8 +168,80 @@ namespace SqlServer
             }
             for (int i = 0; i < instrukcje.Count; i++)
             {
+                if (instrukcje[i][0].Jest("IF"))
+                {
+                    // IF warunek instrukcja | BEGIN ... END: przy fałszu następna instrukcja (blok) jest pomijana.
+                    bool? warunek = Warunek(instrukcje[i].GetRange(1, instrukcje[i].Count - 1), parametry, wynik);
+                    if (warunek == null)
+                        break;
+                    if (!warunek.Value)
+                        i = Pomin(instrukcje, i + 1);
+                    continue;
+                }
                 if (!Instrukcja(instrukcje[i], parametry, i == 0, wynik))
                     break;
+            }
+            return wynik;
+        }
+
+        private static bool Blok(List<Leksem> t)
+        {
+            return t[0].Jest("BEGIN") && !(t.Count > 1 && (t[1].Jest("TRAN") || t[1].Jest("TRANSACTION")));
+        }
+
+        private static int Pomin(List<List<Leksem>> instrukcje, int j)
+        {
+            if (j >= instrukcje.Count || !Blok(instrukcje[j]))
+                return j;
+            for (int g = 0; j < instrukcje.Count; j++)
+            {
+                if (Blok(instrukcje[j])) g++;
+                else if (instrukcje[j][0].Jest("END") && --g == 0) break;
+            }
+            return j;
+        }
+
+        private bool? Warunek(List<Leksem> t, IDictionary<string, object> parametry, List<Zdarzenie> wynik)
+        {
+            List<Leksem> select = new List<Leksem> { new Leksem(RodzajLeksemu.Slowo, "SELECT"), new Leksem(RodzajLeksemu.Slowo, "CASE"), new Leksem(RodzajLeksemu.Slowo, "WHEN") };
+            select.AddRange(Obiekty(t));
+            select.AddRange(Tlumacz.Leksemy("THEN 1 ELSE 0 END"));
+            string sqlite = null;
+            try
+            {
+                using (SqliteCommand cmd = Polecenie(sqlite = Tlumacz.Przetlumacz(select, out _), parametry))
+                    return Convert.ToInt64(cmd.ExecuteScalar()) == 1;
+            }
+            catch (Exception ex) when (ex is SqliteException || ex is BladTlumaczenia)
+            {
+                wynik.Add(Blad(ex is BladTlumaczenia b ? b.Numer : 102, ex.Message, "IF " + Tlumacz.Tekst(t), sqlite));
+                return null;
+            }
+        }
+
+        /// <summary>OBJECT_ID('nazwa'[, 'U'|'P']) → 1 gdy tabela (procedura) istnieje, inaczej NULL.</summary>
+        private List<Leksem> Obiekty(List<Leksem> t)
+        {
+            List<Leksem> wynik = new List<Leksem>(t);
+            for (int i = 0; i + 3 < wynik.Count; i++)
+            {
+                if (!wynik[i].Jest("OBJECT_ID") || !wynik[i + 1].JestZnak("("))
+                    continue;
+                int k = Tlumacz.Zamkniecie(wynik, i + 1);
+                List<List<Leksem>> arg = Tlumacz.Przecinki(wynik.GetRange(i + 2, k - i - 2));
+                string nazwa = arg[0][0].S.Trim('\'');
+                string typ = arg.Count > 1 ? arg[1][0].S.Trim('\'').ToUpperInvariant() : "";
+                int j = 0;
+                nazwa = Tlumacz.NazwaObiektu(Tlumacz.Leksemy(nazwa), ref j);
+                TabelaProcedur();
+                string sql = typ == "P" ? "SELECT COUNT(*) FROM __procedury WHERE nazwa = @n"
+                    : typ == "U" ? "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = @n COLLATE NOCASE"
+                    : "SELECT (SELECT COUNT(*) FROM __procedury WHERE nazwa = @n) + (SELECT COUNT(*) FROM sqlite_master WHERE name = @n COLLATE NOCASE)";
+                bool jest;
+                using (SqliteCommand cmd = Polecenie(sql, new Dictionary<string, object> { { "@n", nazwa } }))
+                    jest = Convert.ToInt64(cmd.ExecuteScalar()) > 0;
+                wynik.RemoveRange(i, k - i + 1);
+                wynik.Insert(i, jest ? new Leksem(RodzajLeksemu.Liczba, "1") : new Leksem(RodzajLeksemu.Slowo, "NULL"));
             }
             return wynik;
         }

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 using DlaNexo;
+using InsERT;
 using i_CaldeFen_Nexo.Properties;
 using Telerik.WinControls.UI;
 
@@ -31,6 +32,9 @@ namespace i_CaldeFen_Nexo
             UstawLicencje();
             if (Globals.LicencjaDemo)
                 Text += " - wersja demonstracyjna";
+
+            Subiekt subiekt = GT.UruchomSubiekta(sPolaczenie);
+            ctrlListaProduktowDoZD1.ZasilenieKontrolek(ref subiekt, sPolaczenie, Globals.LicencjaDemo, Globals.LimitDemo, idUsera);
         }
 
         /// <summary>

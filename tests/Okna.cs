@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
+// Okna modalne i komunikaty są wspólne dla procesu: testy idą po kolei.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Okna modalne w testach: kroki wykonywane z zegara pętli komunikatów okna.</summary>

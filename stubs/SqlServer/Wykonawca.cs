@@ -398,7 +398,9 @@ namespace SqlServer
                     Podpowiedz p = i < podpowiedzi.Count ? podpowiedzi[i] : null;
                     w.Kolumny.Add(new KolumnaWyniku
                     {
-                        Nazwa = r.GetName(i),
+                        // Wyrażenie bez aliasu SQLite nazywa jego tekstem; nazwa dłuższa niż
+                        // identyfikator SQL Server (128) jest pusta, jak kolumna bez nazwy.
+                        Nazwa = r.GetName(i).Length > 128 ? "" : r.GetName(i),
                         Typ = Typy.Ustal(p?.Typ, deklarowane[i], p == null ? new string[0] : p.Kolumny.Select(TypKolumnyBazy), w.Wiersze.Select(z => z[i]))
                     });
                 }

@@ -434,16 +434,40 @@ namespace Telerik.WinControls.UI
             }
             else if (dc == null)
             {
-                tabela.Columns.Add(nazwa, c is GridViewCheckBoxColumn ? typeof(bool) : typeof(object), c.Expression);
+                tabela.Columns.Add(nazwa, c is GridViewCheckBoxColumn ? typeof(bool) : typeof(object), WyrazenieDanych(c.Expression));
                 PowiazKolumne(c);
             }
             else
             {
                 if (string.IsNullOrEmpty(dc.Expression) && !zapisane.ContainsKey(nazwa))
                     zapisane[nazwa] = tabela.Rows.Cast<DataRow>().ToDictionary(r => r, r => r[dc]);
-                dc.Expression = c.Expression;
+                dc.Expression = WyrazenieDanych(c.Expression);
             }
             Widok.Invalidate();
+        }
+
+        /// <summary>Wyrażenie siatki w składni DataColumn.Expression: teksty w cudzysłowach "..."
+        /// stają się tekstami w apostrofach.</summary>
+        private static string WyrazenieDanych(string wyrazenie)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            char? w = null;
+            foreach (char z in wyrazenie)
+            {
+                if (w == null && (z == '"' || z == '\'' || z == '['))
+                {
+                    w = z == '[' ? ']' : z;
+                    sb.Append(z == '"' ? '\'' : z);
+                }
+                else if (w != null && z == w)
+                {
+                    sb.Append(z == '"' ? '\'' : z);
+                    w = null;
+                }
+                else
+                    sb.Append(w == '"' && z == '\'' ? "''" : z.ToString());
+            }
+            return sb.ToString();
         }
 
         internal object DajWartosc(GridViewRowInfo wiersz, string kolumna)
@@ -524,7 +548,7 @@ namespace Telerik.WinControls.UI
                 e.FormattingApplied = true;
             }
             if (e.RowIndex >= 0 && ElementKomorki(e.RowIndex, e.ColumnIndex) is GridCommandCellElement cmd && !cmd.CommandButton.Enabled)
-                e.CellStyle.ForeColor = SystemColors.GrayText;
+                e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = SystemColors.GrayText;
         }
 
         private void Widok_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -596,8 +620,12 @@ namespace Telerik.WinControls.UI
                 PowiazKolumne(c);
                 c.Odswiez();
             }
-            for (int i = 0; i < Columns.Count; i++)
-                Columns[i].Widok.DisplayIndex = i;
+            // Każda kolumna po kolei przechodzi na koniec. .NET przesuwa pozostałe; Mono numeruje
+            // je od nowa (przy równych DisplayIndex pierwsza jest ta o niższym Index), więc tam
+            // koniec to wartość za ostatnią.
+            int koniec = Widok.Columns.Count - (Type.GetType("Mono.Runtime") == null ? 1 : 0);
+            foreach (GridViewDataColumn c in Columns)
+                c.Widok.DisplayIndex = koniec;
             OdswiezListyKolumn();
         }
 

@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using i_CaldeFen;
+using Telerik.WinControls.UI;
+using Xunit;
+using Ustawienia = i_CaldeFen.Properties.Settings;
+
+namespace Tests
+{
+    /// <summary>Testy listy produktów na bazie przykładowej; każdy na własnym profilu (użytkownik 900).</summary>
+    public class ListaProduktowTesty : IDisposable
+    {
+        private const int Uzytkownik = 900;
+        private readonly int profil;
+        private readonly Form okno = new Form();
+        private readonly ctrlListaProduktowDoZD lista = new ctrlListaProduktowDoZD { Dock = DockStyle.Fill };
+
+        public ListaProduktowTesty()
+        {
+            profil = NowyProfil("Test " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Ustawienia.Default.AktywnyProfil = profil;
+            okno.Controls.Add(lista);
+            okno.Show();
+        }
+
+        public void Dispose()
+        {
+            okno.Dispose();
+            Sql("DELETE FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p; DELETE FROM [__i-CaldeFen_Profile] WHERE id_profilu = @p", profil);
+        }
+
+        /// <summary>Profil z kolumnami domyślnymi, jak go dodaje ctrlProfile.</summary>
+        public static int NowyProfil(string nazwa)
+        {
+            using (SqlConnection c = Baza.Otworz())
+            {
+                SqlCommand cmd = new SqlCommand("INSERT INTO [__i-CaldeFen_Profile] (Nazwa, id_wlasciciela, ZD_DomyslnyKontrahent, ZD_DomyslnyMagazynID, ZD_DomyslnaCena, ZD_PokazywacZD) VALUES (@n, @u, -1, 1, -1, 1); SELECT SCOPE_IDENTITY()", c);
+                cmd.Parameters.AddWithValue("@n", nazwa);
+                cmd.Parameters.AddWithValue("@u", Uzytkownik);
+                int id = Convert.ToInt32(cmd.ExecuteScalar());
+                cmd = new SqlCommand("[__i-CaldeFen_Zapytania_Dodaj]", c) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.AddWithValue("@id_profilu", id);
+                cmd.ExecuteNonQuery();
+                return id;
+            }
+        }
+
+        public static object Sql(string sql, int p)
+        {
+            using (SqlConnection c = Baza.Otworz())
+            {
+                SqlCommand cmd = new SqlCommand(sql, c);
+                cmd.Parameters.AddWithValue("@p", p);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private void Zasil(bool demo = false)
+        {
+            InsERT.Subiekt subiekt = InsERT.GT.UruchomSubiekta(Baza.Polaczenie());
+            lista.ZasilenieKontrolek(ref subiekt, Baza.Polaczenie(), demo, 5, Uzytkownik);
+        }
+
+        private RadCheckedDropDownList Lista(string nazwa)
+        {
+            return Okna.Kontrolka<RadCheckedDropDownList>(lista, nazwa);
+        }
+
+        private static void Zaznacz(RadCheckedDropDownList l, params string[] teksty)
+        {
+            foreach (RadCheckedListDataItem i in l.Items)
+                i.Checked = teksty.Contains(i.Text);
+        }
+
+        private Dictionary<string, GridViewRowInfo> Wiersze()
+        {
+            return lista.Grid().Rows.ToDictionary(r => r.Cells["Symbol"].Value + "/" + r.Cells["Magazyn"].Value);
+        }
+
+        [Fact]
+        public void Filtry_ZapisaneIOdtworzone()
+        {
+            Zasil();
+            Assert.Equal(new[] { "HURTOWNIA-A", "KRAM", "TECHMET" }, Lista("radCDDLDostawca").Items.Select(i => i.Text));
+            Assert.Equal(new[] { "Magazyn główny", "Sklep" }, Lista("radCDDLMagazyny").Items.Select(i => i.Text));
+
+            Zaznacz(Lista("radCDDLDostawca"), "HURTOWNIA-A", "TECHMET");
+            Zaznacz(Lista("radCDDLMagazyny"), "Sklep");
+            lista.ZapiszUstawieniaFiltrow();
+            Assert.Equal("1,2", Sql("SELECT Filtr_Dostawcy FROM [__i-CaldeFen_Profile] WHERE id_profilu = @p", profil));
+            Assert.Equal("2", Sql("SELECT Filtr_Magazyny FROM [__i-CaldeFen_Profile] WHERE id_profilu = @p", profil));
+
+            Zaznacz(Lista("radCDDLDostawca"));
+            Zaznacz(Lista("radCDDLMagazyny"));
+            lista.ZasilListy();
+            Assert.Equal(new[] { "HURTOWNIA-A", "TECHMET" }, Lista("radCDDLDostawca").CheckedItems.Select(i => i.Text));
+            Assert.Equal(new[] { "Sklep" }, Lista("radCDDLMagazyny").CheckedItems.Select(i => i.Text));
+        }
+
+        [Fact]
+        public void ZasilGrida_PropozycjaZamowieniaFiltrDostawcyIDemo()
+        {
+            Zasil();
+            lista.ZasilGrida();
+            Okna.Kontrolka<RadToggleButton>(lista, "radTBIloscZam").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+            Okna.Kontrolka<RadToggleButton>(lista, "radTBCheck").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+            Dictionary<string, GridViewRowInfo> w = Wiersze();
+            // 12 towarów (bez usługi i zablokowanego) w 2 aktywnych magazynach.
+            Assert.Equal(24, w.Count);
+            Assert.Equal(460m, Convert.ToDecimal(w["SR-M6/MAG"].Cells["IleDoZam"].Value));
+            Assert.Equal(45m, Convert.ToDecimal(w["SR-M8/SKL"].Cells["IleDoZam"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(w["SR-M6/SKL"].Cells["IleDoZam"].Value));
+            Assert.Equal(true, w["SR-M8/SKL"].Cells["Check"].Value);
+            Assert.Equal(false, w["SR-M6/SKL"].Cells["Check"].Value);
+
+            Zaznacz(Lista("radCDDLDostawca"), "KRAM");
+            lista.ZasilGrida();
+            Assert.Equal(8, lista.Grid().RowCount);
+            Assert.All(lista.Grid().Rows, r => Assert.Equal("KRAM", r.Cells["Dostawca"].Value));
+
+            Zasil(true);
+            string komunikat = null;
+            Okna.Modalnie(() => { lista.ZasilGrida(); return DialogResult.OK; }, () => (komunikat = Okna.ZamknijKomunikat("")) != null);
+            Assert.Contains("Licencja demo", komunikat);
+            Assert.Equal(5, lista.Grid().RowCount);
+        }
+
+        /// <summary>Kliknięcie przycisku w kolumnie poleceń siatki (jak myszą).</summary>
+        private static void KliknijPolecenie(RadGridView siatka, string kolumna, string nazwa)
+        {
+            DataGridView widok = siatka.Controls.OfType<DataGridView>().Single();
+            int wiersz = siatka.Rows.Single(r => Equals(r.Cells["Nazwa"].Value, nazwa)).Index;
+            int k = widok.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == kolumna).Index;
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(widok, new object[] { new DataGridViewCellEventArgs(k, wiersz) });
+        }
+
+        [Fact]
+        public void Kolumny_DodanieKazdegoTypuWalidacjaIUsuniecie()
+        {
+            Zasil();
+            Form k = null;
+            string blad1 = null, blad2 = null;
+            Action<int, string> dodaj = (typ, nazwa) =>
+            {
+                Okna.Kontrolka<RadButton>(k, "radBtnDodajKolumne").PerformClick();
+                Okna.Kontrolka<RadDropDownList>(k, "radDDLTyp").SelectedIndex = typ;
+                Okna.Kontrolka<RadMaskedEditBox>(k, "radTBNazwa").Text = nazwa;
+            };
+            Okna.Modalnie(() => { Okna.Kontrolka<RadButton>(lista, "radBtnKolumny").PerformClick(); return DialogResult.OK; },
+                () => (k = Application.OpenForms.OfType<Kolumny>().FirstOrDefault()) != null,
+                () => { dodaj(0, "Zła nazwa"); return Okna.Kliknij(k, "radBtnZapisz"); },
+                () => (blad1 = Okna.ZamknijKomunikat("")) != null,
+                () => { Okna.Kontrolka<RadMaskedEditBox>(k, "radTBNazwa").Text = "Symbol"; return Okna.Kliknij(k, "radBtnZapisz"); },
+                () => (blad2 = Okna.ZamknijKomunikat("")) != null,
+                () =>
+                {
+                    Okna.Kontrolka<RadMaskedEditBox>(k, "radTBNazwa").Text = "Sprzedaz";
+                    Okna.Kontrolka<RadButton>(k, "radBtnZapisz").PerformClick();
+                    dodaj(1, "StanRazem");
+                    Okna.Kontrolka<RadButton>(k, "radBtnZapisz").PerformClick();
+                    dodaj(2, "DoMax");
+                    Okna.Kontrolka<RadTextBox>(k, "radTBWyrazenie").Text = "[StanMax] - [Stan]";
+                    Okna.Kontrolka<RadButton>(k, "radBtnZapisz").PerformClick();
+                    k.BeginInvoke(new Action(() => KliknijPolecenie(Okna.Kontrolka<RadGridView>(k, "radGVKolumny"), "Usuń", "Sprzedaz")));
+                    return true;
+                },
+                () => Okna.ZamknijKomunikat("Usuwanie") != null,
+                () => Okna.Kliknij(k, "radBtnZastosujUstawienia"));
+
+            Assert.Contains("jedynie cyfry i litery", blad1);
+            Assert.DoesNotContain("uniklna", blad1);
+            Assert.Contains("uniklna", blad2);
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'Sprzedaz'", profil)));
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT Typ FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'StanRazem'", profil)));
+            Assert.Equal(3, Convert.ToInt32(Sql("SELECT Typ FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'DoMax'", profil)));
+            // Po zastosowaniu lista przeładowana z nowymi kolumnami.
+            GridViewRowInfo sr = Wiersze()["SR-M6/MAG"];
+            Assert.Equal(65m, Convert.ToDecimal(sr.Cells["StanRazem"].Value));
+            Assert.Equal(460m, Convert.ToDecimal(sr.Cells["DoMax"].Value));
+        }
+
+        [Fact]
+        public void Miary_SumyZDokumentowIStanow()
+        {
+            ctrlMiaraDokumenty dok = new ctrlMiaraDokumenty();
+            dok.Ustaw(Baza.Polaczenie());
+            ctrlMiaraMagazyn mag = new ctrlMiaraMagazyn();
+            mag.Ustaw(Baza.Polaczenie());
+            Func<string, decimal> suma = sql =>
+            {
+                using (SqlConnection c = Baza.Otworz())
+                    return Convert.ToDecimal(new SqlCommand("SELECT " + sql + " FROM tw__Towar AS Tw WHERE Tw.tw_Id = 1", c).ExecuteScalar());
+            };
+            DaterSetings fs = new DaterSetings { RodzajDok = 1, Dokumenty = new[] { 2 }, Od = new DateTime(2026, 11, 1), DO = new DateTime(2026, 11, 30) };
+            dok.Zasil(fs);
+            // FS z listopada (bez niezatwierdzonej), pozycje towaru 1: 150 + 30.
+            Assert.Equal(180m, suma(dok.ToSQL()));
+            fs.Magazyny = new[] { 1 };
+            dok.Zasil(fs);
+            Assert.Equal(150m, suma(dok.ToSQL()));
+
+            mag.Zasil(new MagazynSetings { Wartosc = 0, Magazyny = new int[0] });
+            Assert.Equal(65m, suma(mag.ToSQL()));
+            mag.Zasil(new MagazynSetings { Wartosc = 4, Magazyny = new[] { 2 } });
+            Assert.Equal(50m, suma(mag.ToSQL()));
+        }
+    }
+}

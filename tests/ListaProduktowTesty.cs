@@ -60,10 +60,10 @@ namespace Tests
             }
         }
 
-        private void Zasil(bool demo = false)
+        private void Zasil(bool demo = false, int limit = 5)
         {
             InsERT.Subiekt subiekt = InsERT.GT.UruchomSubiekta(Baza.Polaczenie());
-            lista.ZasilenieKontrolek(ref subiekt, Baza.Polaczenie(), demo, 5, Uzytkownik);
+            lista.ZasilenieKontrolek(ref subiekt, Baza.Polaczenie(), demo, limit, Uzytkownik);
         }
 
         private RadCheckedDropDownList Lista(string nazwa)
@@ -209,6 +209,126 @@ namespace Tests
             Assert.Equal(65m, suma(mag.ToSQL()));
             mag.Zasil(new MagazynSetings { Wartosc = 4, Magazyny = new[] { 2 } });
             Assert.Equal(50m, suma(mag.ToSQL()));
+        }
+
+        /// <summary>Lista z dostawcami HURTOWNIA-A i KRAM w magazynie głównym, z propozycją zamówienia:
+        /// zaznaczone SR-M6, WK-35, TASMA-50 (bez producenta) i KL-01.</summary>
+        private void ListaDoZamowienia()
+        {
+            Zasil();
+            Zaznacz(Lista("radCDDLDostawca"), "HURTOWNIA-A", "KRAM");
+            Zaznacz(Lista("radCDDLMagazyny"), "Magazyn główny");
+            lista.ZasilGrida();
+            Okna.Kontrolka<RadToggleButton>(lista, "radTBIloscZam").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+            Okna.Kontrolka<RadToggleButton>(lista, "radTBCheck").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+        }
+
+        /// <summary>"Zrób ZD" bez pokazywania dokumentów, z regułą kontrahenta (i wskazanym kontrahentem);
+        /// daje komunikat końcowy i nowe zamówienia: kontrahent -> liczba pozycji.</summary>
+        private string ZrobZD(string regula, out Dictionary<int, int> zamowienia, int wskazany = 0, bool demo = false)
+        {
+            Sql("UPDATE [__i-CaldeFen_Profile] SET ZD_PokazywacZD = 0 WHERE id_profilu = @p", profil);
+            int przed = Convert.ToInt32(Sql("SELECT ISNULL(MAX(dok_Id), 0) FROM dok__Dokument WHERE @p = @p", 0));
+            Form t = null;
+            string komunikat = null;
+            List<Func<bool>> kroki = new List<Func<bool>>();
+            if (demo)
+                kroki.Add(() => Okna.ZamknijKomunikat("") != null);
+            kroki.Add(() => (t = Application.OpenForms.OfType<TworzenieZamowienia>().FirstOrDefault()) != null);
+            kroki.Add(() =>
+            {
+                Okna.Kontrolka<RadRadioButton>(t, regula).IsChecked = true;
+                RadDropDownList k = Okna.Kontrolka<RadDropDownList>(t, "radDDLKontrahent");
+                PomocneRad.PomocneDropDownList.UstawWybrany(ref k, wskazany);
+                return Okna.Kliknij(t, "radBtnUtworz");
+            });
+            kroki.Add(() => (komunikat = Okna.ZamknijKomunikat("Zamówienia")) != null);
+            Okna.Modalnie(() => { Okna.Kontrolka<RadButton>(lista, "radBtnGenerowanieZD").PerformClick(); return DialogResult.OK; }, kroki.ToArray());
+
+            zamowienia = new Dictionary<int, int>();
+            using (SqlConnection c = Baza.Otworz())
+            {
+                SqlCommand cmd = new SqlCommand("SELECT dok_PlatnikId, COUNT(*) FROM dok__Dokument JOIN dok_Pozycja ON ob_DokHanId = dok_Id WHERE dok_Typ = 15 AND dok_Id > @p GROUP BY dok_PlatnikId", c);
+                cmd.Parameters.AddWithValue("@p", przed);
+                using (SqlDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        zamowienia[Convert.ToInt32(r[0])] = Convert.ToInt32(r[1]);
+            }
+            return komunikat;
+        }
+
+        [Fact]
+        public void ZrobZD_ZamowieniaWedlugRegulyKontrahenta()
+        {
+            ListaDoZamowienia();
+            ctrlMiaraDokumenty zd = new ctrlMiaraDokumenty();
+            zd.Ustaw(Baza.Polaczenie());
+            zd.Zasil(new DaterSetings { RodzajDok = 1, Dokumenty = new[] { 15 }, OdDzis = true, DoDzis = true, Od = DateTime.Today, DO = DateTime.Today });
+            Func<decimal> zamowioneSRM6 = () =>
+            {
+                using (SqlConnection c = Baza.Otworz())
+                    return Convert.ToDecimal(new SqlCommand("SELECT " + zd.ToSQL() + " FROM tw__Towar AS Tw WHERE Tw.tw_Id = 1", c).ExecuteScalar());
+            };
+            decimal przed = zamowioneSRM6();
+
+            Dictionary<int, int> z;
+            Assert.Equal("Utworzono 2 zamówienia.", ZrobZD("radRBDostawca", out z));
+            Assert.Equal(new Dictionary<int, int> { { 1, 3 }, { 3, 1 } }, z);
+            // Zapisane zamówienia liczy miara z dokumentów ZD.
+            Assert.Equal(przed + 460m, zamowioneSRM6());
+
+            // TASMA-50 nie ma producenta: bez pokazywania dokumentów jej grupa jest pomijana.
+            Assert.Equal("Utworzono 2 zamówienia.", ZrobZD("radRBProducent", out z));
+            Assert.Equal(new Dictionary<int, int> { { 4, 2 }, { 6, 1 } }, z);
+
+            Assert.Equal("Utworzono 1 zamówienia.", ZrobZD("radRBWskazany", out z, 2));
+            Assert.Equal(new Dictionary<int, int> { { 2, 4 } }, z);
+        }
+
+        [Fact]
+        public void ZrobZD_DemoTylkoPierwszeZaznaczone()
+        {
+            ListaDoZamowienia();
+            Zasil(true, 2);
+            Dictionary<int, int> z;
+            ZrobZD("radRBDostawca", out z, demo: true);
+            Assert.Equal(2, z.Values.Sum());
+        }
+
+        [Fact]
+        public void ParametryZD_ZapisaneWProfilu()
+        {
+            ParametryZD p = new ParametryZD(Baza.Polaczenie(), profil);
+            p.ZasilKontrolki();
+            string pytanie = null;
+            Okna.Modalnie(() => p.ShowDialog(),
+                () =>
+                {
+                    Okna.Kontrolka<RadRadioButton>(p, "radRBWskazany").IsChecked = true;
+                    RadDropDownList k = Okna.Kontrolka<RadDropDownList>(p, "radDDLKontrahent");
+                    PomocneRad.PomocneDropDownList.UstawWybrany(ref k, 3);
+                    k = Okna.Kontrolka<RadDropDownList>(p, "radDDLMagazyn");
+                    PomocneRad.PomocneDropDownList.UstawWybrany(ref k, 2);
+                    p.BeginInvoke(new Action(() => Okna.Kontrolka<RadCheckBox>(p, "radCBWyswietlacDokuemnt").Checked = false));
+                    return true;
+                },
+                () => (pytanie = Okna.ZamknijKomunikat("")) != null,
+                () => Okna.Kliknij(p, "radBtnZapisz"));
+            Assert.Contains("automatyczne tworzenie", pytanie);
+            Assert.Equal(3, Convert.ToInt32(Sql("SELECT ZD_DomyslnyKontrahent FROM [__i-CaldeFen_Profile] WHERE id_profilu = @p", profil)));
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT ZD_PokazywacZD FROM [__i-CaldeFen_Profile] WHERE id_profilu = @p", profil)));
+
+            ParametryZD q = new ParametryZD(Baza.Polaczenie(), profil);
+            q.ZasilKontrolki();
+            Okna.Modalnie(() => q.ShowDialog(), () =>
+            {
+                Assert.True(Okna.Kontrolka<RadRadioButton>(q, "radRBWskazany").IsChecked);
+                Assert.Equal(3, Convert.ToInt32(Okna.Kontrolka<RadDropDownList>(q, "radDDLKontrahent").SelectedValue));
+                Assert.Equal(2, Convert.ToInt32(Okna.Kontrolka<RadDropDownList>(q, "radDDLMagazyn").SelectedValue));
+                Assert.False(Okna.Kontrolka<RadCheckBox>(q, "radCBWyswietlacDokuemnt").Checked);
+                q.Close();
+                return true;
+            });
         }
     }
 }

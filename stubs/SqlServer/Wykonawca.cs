@@ -67,7 +67,7 @@ namespace SqlServer
             c.CreateFunction("__plus", (object a, object b) => Plus(a, b));
             c.CreateFunction("__convert", (string typ, object v) => Konwertuj(typ, v, null));
             c.CreateFunction("__convert", (string typ, object v, object styl) => Konwertuj(typ, v, styl));
-            c.CreateFunction("__getdate", () => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture));
+            c.CreateFunction("__getdate", () => TekstDaty(DateTime.Now));
             c.CreateFunction("__newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
             c.CreateFunction("databasepropertyex", (string nazwa, string wlasciwosc) =>
                 string.Equals(wlasciwosc, "status", StringComparison.OrdinalIgnoreCase) && Bazy(katalog).Contains(nazwa, StringComparer.OrdinalIgnoreCase) ? "ONLINE" : null);
@@ -108,10 +108,17 @@ namespace SqlServer
                     return TypSql.Data(v).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 case TypSql.Rodzaj.DateTime:
                 case TypSql.Rodzaj.DateTime2:
-                    return TypSql.Data(v).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                    return TekstDaty(TypSql.Data(v));
                 default:
                     return TypSql.Tekst(v);
             }
+        }
+
+        /// <summary>Data i czas jako tekst SQLite; północ bez czasu, jak wartość typu date, aby
+        /// porównania tekstów dawały kolejność dat z SQL Server (np. BETWEEN z datami bez czasu).</summary>
+        public static string TekstDaty(DateTime d)
+        {
+            return d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
         }
 
         /// <summary>Wartość parametru w postaci przechowywanej przez SQLite.</summary>
@@ -121,7 +128,7 @@ namespace SqlServer
             {
                 case null: return DBNull.Value;
                 case bool b: return b ? 1L : 0L;
-                case DateTime d: return d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                case DateTime d: return TekstDaty(d);
                 case DateTimeOffset o: return o.ToString("yyyy-MM-dd HH:mm:ss.fffffff zzz", CultureInfo.InvariantCulture);
                 case decimal m: return (double)m;
                 case Guid g: return g.ToString().ToUpperInvariant();

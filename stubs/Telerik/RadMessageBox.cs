@@ -41,7 +41,7 @@ namespace Telerik.WinControls
                 if (ikona != null)
                     gora.Controls.Add(new PictureBox { Image = ikona.ToBitmap(), Size = new Size(32, 32) });
                 gora.Controls.Add(new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(600, 0), Margin = new Padding(6) });
-                FlowLayoutPanel dol = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.Right };
+                FlowLayoutPanel dol = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Anchor = AnchorStyles.Right };
                 foreach (DialogResult wynik in DajPrzyciski(buttons))
                 {
                     Button b = new Button { Text = DajNapis(wynik), DialogResult = wynik };

@@ -38,6 +38,16 @@ namespace Tests
                 Assert.Equal(polaczenie, Pomocne.Deszyfrujv2(okno.Get_Connection));
                 Assert.Equal(uzytkownik, Pomocne.Deszyfrujv2(okno.Get_User));
             }
+            // Integrated Security=False zostawia logowanie SQL; baza, której login nie otworzy
+            // (w CI uszkodzona "Archiwum", przed Nexo_Demo), nie opróżnia listy firm.
+            using (ParametryPolaczeniaNexo okno = new ParametryPolaczeniaNexo(Pomocne.Szyfrujv2(polaczenie.Replace("Persist Security Info=True", "Integrated Security=False")), Pomocne.Szyfrujv2("")))
+            {
+                RadDropDownList firmy = Okna.Kontrolka<RadDropDownList>(okno, "radPodmioty");
+                firmy.Items.Clear();
+                Okna.Modalnie(okno.ShowDialog, () => Okna.Kliknij(okno, "radBTNrefreshPodmioty"), () => firmy.Items.Count > 0 && Okna.Kliknij(okno, "radBTNanuluj"));
+                Assert.Equal("Demo", firmy.Items[0].Text);
+                Assert.Equal(polaczenie, Pomocne.Deszyfrujv2(okno.Get_Connection));
+            }
         }
 
         [Fact]

@@ -35,14 +35,13 @@ namespace Tests
         public void Sfera_LogowanieIZakonczenie()
         {
             N.UruchomSfere(Baza.Serwer, "Nexo_Demo", false, "sa", "Zastepnik.1");
-            Assert.ThrowsAny<Exception>(() => N.ZalogujOperatoraSfery("jkowalski", "zle"));
+            Assert.Throws<ArgumentException>(() => N.ZalogujOperatoraSfery("jkowalski", "zle"));
             Assert.False(N.CzySferaUruchomiona());
             Assert.ThrowsAny<Exception>(() => N.UruchomSfere(Baza.Serwer, "master", false, "sa", "Zastepnik.1"));
             N.UruchomSfere(Baza.Serwer, "Nexo_Demo", false, "sa", "Zastepnik.1");
             Assert.True(N.ZalogujOperatoraSfery("jkowalski", "tajne"));
             N.ZakonczSfere();
-            Assert.Throws<ObjectDisposedException>(() => N.Towar_PobierzNazwe(1));
-            N.Sfera = null;
+            Assert.False(N.CzySferaUruchomiona());
         }
 
         [Fact]
@@ -78,6 +77,15 @@ namespace Tests
             Assert.Equal(new List<int> { 2 }, N.Towary_PobierzTowaryZPW(2, "czerwony"));
             Assert.Equal(new List<string> { "Lokalizacja", "Kolor" }, N.Towary_PobierzNazwyPW());
             Assert.Equal("czerwony", Skalar("SELECT PoleWlasne2 FROM ModelDanychContainer.Asortymenty WHERE Id = 2"));
+
+            // Błąd zapisu towaru trafia do błędów produktów, nie kontrahentów.
+            InsERT.Moria.ModelDanych.Asortyment towar = N.Sfera.PodajObiektTypu<InsERT.Moria.Asortymenty.IAsortymenty>().Dane.Wszystkie().First(a => a.Id == 4);
+            N.CzyscWarningiErrory();
+            towar.Nazwa = "";
+            Assert.Equal(-1, N.Towary_DodajWartoscPwTowaru(4, 1, "x"));
+            towar.Nazwa = "Klej montażowy";
+            Assert.Contains("Nazwa", N.errory_DodawaniaProduktow);
+            Assert.Equal("", N.errory_DodawaniaKontrahentow);
         }
 
         [Fact]
@@ -123,8 +131,8 @@ namespace Tests
             Assert.False(N.Kontrahent_DodajPodmiot(new SubKontrahent { NIP = "1" }));
             Assert.Contains("NazwaSkrocona", N.warningi_DodawaniaKontrahentow);
 
-            Assert.True(N.Klient_Aktualizuj(p.Id, new SubKontrahent { Nazwa = nazwa, NIP = nip, Ulica = "Długa", NrDomu = "4", Miejscowosc = "Gdynia" }));
-            Assert.Equal("Długa 4 Gdynia", Skalar("SELECT Ulica + ' ' + NrDomu + ' ' + Miejscowosc FROM ModelDanychContainer.Podmioty WHERE Id = @p0", p.Id));
+            Assert.True(N.Klient_Aktualizuj(p.Id, new SubKontrahent { Nazwa = nazwa, NazwaPelna = nazwa + " S.A.", NIP = nip, Ulica = "Długa", NrDomu = "4", Miejscowosc = "Gdynia" }));
+            Assert.Equal(nazwa + " S.A. Długa 4 Gdynia", Skalar("SELECT AdresNazwa + ' ' + Ulica + ' ' + NrDomu + ' ' + Miejscowosc FROM ModelDanychContainer.Podmioty WHERE Id = @p0", p.Id));
             Assert.False(N.Klient_Aktualizuj(-5, new SubKontrahent()));
 
             Assert.True(N.CzyNIPPoprawny("5260001246"));
@@ -138,7 +146,7 @@ namespace Tests
             Assert.Equal("Anna", N.Dokument_PobierzPW(1, "FS", "Opiekun"));
             Assert.True(N.Dokument_UstawPW(1, "FS", "Nr zam", "Z/15"));
             Assert.Equal("Z/15", N.Dokument_PobierzPW(N.Sfera, 1, "FS", "Nrzam"));
-            Assert.Equal("", N.Dokument_PobierzPW(1, "FS", "Nr zam"));
+            Assert.Equal("Z/15", N.Dokument_PobierzPW(1, "FS", "Nr zam"));
             Assert.False(N.Dokument_UstawPW(99, "FS", "Nrzam", "x"));
             Assert.Equal("Z/15", Skalar("SELECT Wartosc FROM ModelDanychContainer.WartosciPolWlasnychDokumentow WHERE Dokument_Id = 1 AND NazwaPola = 'Nrzam'"));
         }

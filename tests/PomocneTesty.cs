@@ -18,12 +18,14 @@ namespace Tests
             // 26.04 - 07.05.2027: dziesięć dni tygodnia, w tym 3.05.
             Assert.Equal(9, P.IleDniRoboczych(new DateTime(2027, 4, 26), new DateTime(2027, 5, 7)));
             Assert.Equal(0, P.IleDniRoboczych(new DateTime(2027, 5, 7), new DateTime(2027, 4, 26)));
+            // Liczą się całe daty, nie godziny: pon. 10:00 - wt. 9:00 to dwa dni.
+            Assert.Equal(2, P.IleDniRoboczych(new DateTime(2027, 4, 26, 10, 0, 0), new DateTime(2027, 4, 27, 9, 0, 0)));
         }
 
         [Fact]
-        public void Base64_KodujeUtf16_DekodujeUtf8()
+        public void Base64_TamIZPowrotem()
         {
-            Assert.Equal("QQBCAA==", P.EncodeTo64("AB"));
+            Assert.Equal("Zażółć", P.DecodeFrom64(P.EncodeTo64("Zażółć")));
             Assert.Equal("zażółć", P.DecodeFrom64(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("zażółć"))));
         }
 

@@ -68,9 +68,9 @@ namespace DlaNexo
                     }
                     else if (sAttrib.IndexOf("Integrated Security", 0) > -1)
                     {//Flaga logowania
-                        // Any non-empty value ticks the box, so both "SSPI" and "False" switch to
-                        // Windows login. Only an empty value clears the login fields.
-                        if (sAttrib.Substring(sAttrib.IndexOf("=", 0) + 1).Length > 0)
+                        // A true value (SSPI, True, Yes) ticks the box. Any other value clears
+                        // the login fields.
+                        if (Array.IndexOf(new[] { "SSPI", "TRUE", "YES" }, sAttrib.Substring(sAttrib.IndexOf("=", 0) + 1).Trim().ToUpperInvariant()) > -1)
                             radAutentykacja.Checked = true;
                         else
                         {
@@ -129,9 +129,8 @@ namespace DlaNexo
                 DataTable dtResult = SqlDataSourceEnumerator.Instance.GetDataSources();
                 for (int i = 0; i < dtResult.Rows.Count; i++)
                 {
-                    // Items take the form "server\instance". A default instance has an empty
-                    // InstanceName, giving for example "SRV\".
-                    radSerwerSQL.Items.Add(dtResult.Rows[i]["ServerName"] + @"\" + dtResult.Rows[i]["InstanceName"]);
+                    // Items take the form "server\instance", or "server" for a default instance.
+                    radSerwerSQL.Items.Add(dtResult.Rows[i]["ServerName"] + (Convert.ToString(dtResult.Rows[i]["InstanceName"]).Length > 0 ? @"\" + dtResult.Rows[i]["InstanceName"] : ""));
                 }
                 // bLadowanie is false here, so this selection triggers LoadDatabase for the first
                 // server found.

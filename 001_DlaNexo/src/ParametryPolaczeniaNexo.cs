@@ -99,9 +99,9 @@ namespace DlaNexo
                         radUserSQLHaslo.Text = s.Substring((s.IndexOf("=", 0) + 1));
                     else if (s.IndexOf("Integrated Security", 0) > -1)
                     {
-                        // Any non-empty value after '=' ticks Windows authentication. An empty
+                        // A true value (SSPI, True, Yes) ticks Windows authentication. Any other
                         // value also clears the SQL login fields.
-                        if (s.Substring(s.IndexOf("=", 0) + 1).Length > 0)
+                        if (Array.IndexOf(new[] { "SSPI", "TRUE", "YES" }, s.Substring(s.IndexOf("=", 0) + 1).Trim().ToUpperInvariant()) > -1)
                             radAutentykacja.Checked = true;
                         else
                         {
@@ -207,7 +207,7 @@ namespace DlaNexo
                 {
                     radSerwerSQL.Items.Add
                     (
-                        sqlServers.Rows[i]["ServerName"] + @"\" + sqlServers.Rows[i]["InstanceName"]
+                        sqlServers.Rows[i]["ServerName"] + (Convert.ToString(sqlServers.Rows[i]["InstanceName"]).Length > 0 ? @"\" + sqlServers.Rows[i]["InstanceName"] : "")
                     );
                 }
 
@@ -253,15 +253,12 @@ namespace DlaNexo
                                 // connection busy until the loop ends.
                                 using (SqlConnection testConn = new SqlConnection(ZrobTestConnString(strBaza)))
                                 {
-                                    // This Open is outside the inner try, so a database the login
-                                    // cannot open ends the whole scan through the outer catch.
-                                    testConn.Open();
-
-                                    // A database without the InsLauncher.InstalledProducts table
-                                    // throws here and is skipped. This is how non-product
-                                    // databases are filtered out.
+                                    // A database the login cannot open, or one without the
+                                    // InsLauncher.InstalledProducts table, throws here and is
+                                    // skipped. This is how non-product databases are filtered out.
                                     try
                                     {
+                                        testConn.Open();
                                         using (SqlCommand test = new SqlCommand(@"SELECT Name, VersionMajor, VersionMinor, VersionBuild, VersionRevision FROM InsLauncher.InstalledProducts", testConn))
                                         {
                                             using (SqlDataReader test_reader = test.ExecuteReader())

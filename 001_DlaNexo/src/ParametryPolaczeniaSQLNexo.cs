@@ -64,9 +64,9 @@ namespace DlaNexo
                         }
                         else if (conn.IndexOf("Integrated Security", 0) > -1)
                         {
-                            // Any non-empty value after '=' selects Windows login. Only an empty
+                            // A true value (SSPI, True, Yes) selects Windows login. Any other
                             // value clears the login fields.
-                            if (conn.Substring(conn.IndexOf("=", 0) + 1).Length > 0)
+                            if (Array.IndexOf(new[] { "SSPI", "TRUE", "YES" }, conn.Substring(conn.IndexOf("=", 0) + 1).Trim().ToUpperInvariant()) > -1)
                             {
                                 radAutentykacja.Checked = true;
                             }
@@ -126,7 +126,7 @@ namespace DlaNexo
                     DataTable sqlServerList = System.Data.Sql.SqlDataSourceEnumerator.Instance.GetDataSources();
                     for(int i=0; i<sqlServerList.Rows.Count; i++)
                     {
-                        radSerwerSQL.Items.Add(sqlServerList.Rows[i]["ServerName"] + @"\" + sqlServerList.Rows[i]["InstanceName"]);
+                        radSerwerSQL.Items.Add(sqlServerList.Rows[i]["ServerName"] + (Convert.ToString(sqlServerList.Rows[i]["InstanceName"]).Length > 0 ? @"\" + sqlServerList.Rows[i]["InstanceName"] : ""));
                     }
                     // This selection fires radDDLserwerSQL_SelectedIndexChanged, which loads the
                     // databases of the first server.
@@ -168,13 +168,12 @@ namespace DlaNexo
 
                                     using (SqlConnection sqlConnection_1 = new SqlConnection(ZrobTestConnString(dbName)))
                                     {
-                                        sqlConnection_1.Open();
-
-                                        // A database without InsLauncher.InstalledProducts throws
-                                        // here. The error is swallowed, so that database is
-                                        // skipped and the loop goes on.
+                                        // A database the login cannot open, or one without
+                                        // InsLauncher.InstalledProducts, throws here. The error is
+                                        // swallowed, so that database is skipped and the loop goes on.
                                         try
                                         {
+                                            sqlConnection_1.Open();
                                             using (SqlCommand cmd_1 = new SqlCommand("SELECT Name, VersionMajor, VersionMinor, VersionBuild, VersionRevision FROM InsLauncher.InstalledProducts", sqlConnection_1))
                                             {
                                                 using (SqlDataReader dr = cmd_1.ExecuteReader())

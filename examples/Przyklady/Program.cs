@@ -29,7 +29,7 @@ namespace Przyklady
         static readonly string Polaczenie = "Data Source=" + Serwer + ";Initial Catalog=Nexo_Demo;User ID=sa;Password=Zastepnik.1";
 
         const string Zadania = @"Zadania:
-  polaczenie-sql | polaczenie-kolektor | uzytkownicy-licencji ILE [WYBRANE]
+  polaczenie-sql [POLACZENIE] | polaczenie-kolektor [POLACZENIE] | uzytkownicy-licencji ILE [WYBRANE]
   sfera LOGIN HASLO | towar ID MAGAZYN | cecha ID WARTOSC | grupa ID NAZWA | pole-towaru ID NR WARTOSC | ceny
   zamowienie NIP SYMBOL ILOSC CENA | kontrahent NIP NAZWA MIEJSCOWOSC | pole-dokumentu ID TYP POLE [WARTOSC] | listy-nexo
   dni-robocze RRRR-MM-DD ILE | base64 TEKST | xml TEKST... | plik SCIEZKA | pdf PLIK [drukuj] | bitmapa SZER WYS
@@ -54,12 +54,12 @@ namespace Przyklady
             {
                 // DlaNexo: okna połączeń i użytkowników licencji.
                 case "polaczenie-sql":
-                    ParametryPolaczeniaSQLNexo sql = new ParametryPolaczeniaSQLNexo();
+                    ParametryPolaczeniaSQLNexo sql = a.Length > 1 ? new ParametryPolaczeniaSQLNexo(DlaNexo.Pomocne.Szyfrujv2(a[1])) : new ParametryPolaczeniaSQLNexo();
                     if (sql.ShowDialog() == DialogResult.OK)
                         Console.WriteLine(DlaNexo.Pomocne.Deszyfrujv2(sql.Get_Connection));
                     break;
                 case "polaczenie-kolektor":
-                    ParametryPolaczeniaKolektorDB kol = new ParametryPolaczeniaKolektorDB();
+                    ParametryPolaczeniaKolektorDB kol = a.Length > 1 ? new ParametryPolaczeniaKolektorDB(DlaNexo.Pomocne.Szyfrujv2(a[1])) : new ParametryPolaczeniaKolektorDB();
                     if (kol.ShowDialog() == DialogResult.OK)
                         Console.WriteLine(DlaNexo.Pomocne.Deszyfrujv2(kol.Get_Connection));
                     break;

@@ -42,17 +42,27 @@ namespace SqlServer
                 .Where(n => !n.Equals("master", StringComparison.OrdinalIgnoreCase)).OrderBy(n => n));
         }
 
-        /// <summary>Otwiera bazę (plik SQLite); false, gdy takiej bazy nie ma.</summary>
+        /// <summary>Otwiera bazę (plik SQLite); false, gdy takiej bazy nie ma albo plik nie jest bazą.</summary>
         public bool Otworz(string baza, bool utworz = false)
         {
             string plik = Plik(katalog, baza);
             if (!utworz && !File.Exists(plik))
                 return false;
+            SqliteConnection nowe = new SqliteConnection("Data Source=" + plik + ";Pooling=False;Default Timeout=30");
+            try
+            {
+                nowe.Open();
+                new SqliteCommand("PRAGMA schema_version", nowe).ExecuteScalar();
+            }
+            catch (SqliteException)
+            {
+                nowe.Dispose();
+                return false;
+            }
             polaczenie?.Dispose();
             transakcja = null;
             typyKolumn.Clear();
-            polaczenie = new SqliteConnection("Data Source=" + plik + ";Pooling=False;Default Timeout=30");
-            polaczenie.Open();
+            polaczenie = nowe;
             Funkcje(polaczenie);
             Baza = baza;
             return true;

@@ -109,9 +109,8 @@ namespace Pomocne
         {
             int workingDays = 0;
 
-            // Only whole days are counted, so a time of day on endDate earlier than on startDate
-            // drops the last day.
-            TimeSpan timeSpan = endDate.Subtract(startDate);
+            // Whole dates are counted; the time of day does not matter.
+            TimeSpan timeSpan = endDate.Date.Subtract(startDate.Date);
 
             // Both ends are inclusive. Example: Monday to Friday of a week with no holidays gives
             // 5. If endDate is before startDate the result is 0.
@@ -157,9 +156,8 @@ namespace Pomocne
         /// <returns>zaszyfrowany tekst w base64</returns>
         public static string EncodeTo64(string toEncode)
         {
-            // The text is encoded as UTF-16, so each character takes at least two bytes before the
-            // Base64 step.
-            return System.Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(toEncode));
+            // The text is encoded as UTF-8, as DecodeFrom64 reads it back.
+            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(toEncode));
 
         }
 
@@ -172,8 +170,6 @@ namespace Pomocne
         {
             byte[] encodedDataAsBytes = System.Convert.FromBase64String(encodedData);
 
-            // Bytes are read back as UTF-8, not UTF-16, so this is not the reverse of EncodeTo64
-            // for the same text.
             return System.Text.Encoding.UTF8.GetString(encodedDataAsBytes);
         }
 

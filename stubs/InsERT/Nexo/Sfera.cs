@@ -71,11 +71,11 @@ namespace InsERT.Moria.Sfera
             return (T)k.Menedzer(typeof(T));
         }
 
-        /// <summary>Logowanie operatora; zły login albo hasło to wyjątek.</summary>
+        /// <summary>Logowanie operatora; zły login albo hasło daje false.</summary>
         public bool ZalogujOperatora(string login, string haslo)
         {
             if (!SprawdzHaslo(login, haslo))
-                throw new InvalidOperationException("Nieprawidłowy login lub hasło operatora.");
+                return false;
             k.Operator = login;
             return true;
         }

@@ -120,8 +120,8 @@ namespace NexoHelperClass.Core
         }
 
         /// <summary>
-        /// Logs in on an open Sfera. An exception on the first attempt triggers one retry, and a
-        /// false result on that retry becomes an ArgumentException. Any failure disposes Sfera, so
+        /// Logs in on an open Sfera. A false result or an exception on the first attempt triggers one
+        /// retry, and a false result on that retry becomes an ArgumentException. Any failure disposes Sfera, so
         /// UruchomSfere must be called again before the next login.
         /// </summary>
         public static bool ZalogujOperatoraSfery(string sLogin, string sLoginPassword)
@@ -133,7 +133,8 @@ namespace NexoHelperClass.Core
                 {
                     try
                     {
-                        Sfera.ZalogujOperatora(sLogin, sLoginPassword);
+                        if (!Sfera.ZalogujOperatora(sLogin, sLoginPassword))
+                            throw new ArgumentException("Nieprawidłowa login lub hasło użytkownika.");
                     }
                     catch
                     {
@@ -162,8 +163,7 @@ namespace NexoHelperClass.Core
         }
 
         /// <summary>
-        /// Closes the connection and disposes the handle, ignoring any exception. Sfera keeps its
-        /// reference afterwards.
+        /// Closes the connection and disposes the handle, ignoring any exception, and clears Sfera.
         /// </summary>
         public static void ZakonczSfere()
         {
@@ -182,6 +182,7 @@ namespace NexoHelperClass.Core
                 {
                 
                 }
+                Sfera = null;
             }
         }
 
@@ -441,7 +442,7 @@ namespace NexoHelperClass.Core
         /// <summary>
         /// Attaches the feature named wartoscCechy to the product and creates the feature if it
         /// does not exist. Returns -1 when the product is missing or its save fails. Save errors go
-        /// to errory_DodawaniaKontrahentow.
+        /// to errory_DodawaniaProduktow.
         /// </summary>
         public static Int32 Towary_DodajCeche(int idAsortymentu, String wartoscCechy)
         {
@@ -486,7 +487,7 @@ namespace NexoHelperClass.Core
             if (!IA.Zapisz())
             {
                 Rozszerzenia.WypiszBledy(IA);
-                errory_DodawaniaKontrahentow += Rozszerzenia.getBledy() + "\n";
+                errory_DodawaniaProduktow += Rozszerzenia.getBledy() + "\n";
                 IA.Dispose();
                 return -1;
             }
@@ -542,7 +543,7 @@ namespace NexoHelperClass.Core
             if (!IA.Zapisz())
             {
                 Rozszerzenia.WypiszBledy(IA);
-                errory_DodawaniaKontrahentow += Rozszerzenia.getBledy() + "\n";
+                errory_DodawaniaProduktow += Rozszerzenia.getBledy() + "\n";
                 IA.Dispose();
                 return -1;
             }
@@ -592,7 +593,7 @@ namespace NexoHelperClass.Core
             if (!IA.Zapisz())
             {
                 Rozszerzenia.WypiszBledy(IA);
-                errory_DodawaniaKontrahentow += Rozszerzenia.getBledy() + "\n";
+                errory_DodawaniaProduktow += Rozszerzenia.getBledy() + "\n";
                 IA.Dispose();
                 return -1;
             }
@@ -1321,7 +1322,7 @@ namespace NexoHelperClass.Core
                     if (adres == null)
                         adres = podmiot.DodajAdres(null);
 
-                    adres.Nazwa = pKontrahent.Nazwa;
+                    adres.Nazwa = pKontrahent.NazwaPelna;
                     adres.Szczegoly.Ulica = pKontrahent.Ulica;
                     adres.Szczegoly.NrDomu = pKontrahent.NrDomu;
                     adres.Szczegoly.NrLokalu = pKontrahent.NrLokalu;
@@ -1363,7 +1364,7 @@ namespace NexoHelperClass.Core
 
                     if (dokument != null)
                     {
-                        sout = Convert.ToString(dokument.PobierzEncjeZaawansowanychPolWlasnych().PobierzWartoscPola(sPW));
+                        sout = Convert.ToString(dokument.PobierzEncjeZaawansowanychPolWlasnych().PobierzWartoscPola(sPW.Replace(" ", "").Replace("-", "")));
                     }
                 }
             }
@@ -1378,8 +1379,8 @@ namespace NexoHelperClass.Core
 
         public static bool Dokument_UstawPW(InsERT.Moria.Sfera.Uchwyt sfera, int id_dok, string sTyp, string sPW, string sPoleWartosc, bool bCicho = true)
         {
-            // Spaces and hyphens are removed from the field name before writing, but not in the
-            // read methods. A name like "Nr zam" is written as "Nrzam".
+            // Spaces and hyphens are removed from the field name, as in the read methods. A name
+            // like "Nr zam" is written as "Nrzam".
             string sPW_cut = sPW.Replace(" ", "").Replace("-", "");
 
             bool btypZwrotu = false;
@@ -1430,7 +1431,7 @@ namespace NexoHelperClass.Core
 
                     if (dokument != null)
                     {
-                        sout = Convert.ToString(dokument.PobierzEncjeZaawansowanychPolWlasnych().PobierzWartoscPola(sPW));
+                        sout = Convert.ToString(dokument.PobierzEncjeZaawansowanychPolWlasnych().PobierzWartoscPola(sPW.Replace(" ", "").Replace("-", "")));
                     }
                 }
             }

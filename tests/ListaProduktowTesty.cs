@@ -140,12 +140,22 @@ namespace Tests
                 .Invoke(widok, new object[] { new DataGridViewCellEventArgs(k, wiersz) });
         }
 
+        /// <summary>Dwuklik wiersza siatki (jak myszą: najpierw zaznaczenie).</summary>
+        private static void Dwuklik(RadGridView siatka, int wiersz)
+        {
+            DataGridView widok = siatka.Controls.OfType<DataGridView>().Single();
+            DataGridViewCell c = widok.Rows[wiersz].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            widok.CurrentCell = c;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(widok, new object[] { new DataGridViewCellEventArgs(c.ColumnIndex, wiersz) });
+        }
+
         [Fact]
         public void Kolumny_DodanieKazdegoTypuWalidacjaIUsuniecie()
         {
             Zasil();
             Form k = null;
-            string blad1 = null, blad2 = null;
+            string blad1 = null, blad2 = null, blad3 = null;
             Action<int, string> dodaj = (typ, nazwa) =>
             {
                 Okna.Kontrolka<RadButton>(k, "radBtnDodajKolumne").PerformClick();
@@ -171,11 +181,27 @@ namespace Tests
                     return true;
                 },
                 () => Okna.ZamknijKomunikat("Usuwanie") != null,
-                () => Okna.Kliknij(k, "radBtnZastosujUstawienia"));
+                // Pierwszy wiersz ("Zam.", systemowa) otwarty dwuklikiem; nazwa innej kolumny odrzucona.
+                () =>
+                {
+                    Dwuklik(Okna.Kontrolka<RadGridView>(k, "radGVKolumny"), 0);
+                    Okna.Kontrolka<RadMaskedEditBox>(k, "radTBNazwa").Text = "Symbol";
+                    return Okna.Kliknij(k, "radBtnZapisz");
+                },
+                () => (blad3 = Okna.ZamknijKomunikat("")) != null,
+                () =>
+                {
+                    Okna.Kontrolka<RadMaskedEditBox>(k, "radTBNazwa").Text = "Check";
+                    Okna.Kontrolka<RadCheckBox>(k, "radCBWyswietlana").Checked = false;
+                    Okna.Kontrolka<RadButton>(k, "radBtnZapisz").PerformClick();
+                    return Okna.Kliknij(k, "radBtnZastosujUstawienia");
+                });
 
             Assert.Contains("jedynie cyfry i litery", blad1);
             Assert.DoesNotContain("uniklna", blad1);
             Assert.Contains("uniklna", blad2);
+            Assert.Contains("uniklna", blad3);
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'Check' AND Aktywne = 1", profil)));
             Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'Sprzedaz'", profil)));
             Assert.Equal(2, Convert.ToInt32(Sql("SELECT Typ FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'StanRazem'", profil)));
             Assert.Equal(3, Convert.ToInt32(Sql("SELECT Typ FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'DoMax'", profil)));
@@ -183,6 +209,8 @@ namespace Tests
             GridViewRowInfo sr = Wiersze()["SR-M6/MAG"];
             Assert.Equal(65m, Convert.ToDecimal(sr.Cells["StanRazem"].Value));
             Assert.Equal(460m, Convert.ToDecimal(sr.Cells["DoMax"].Value));
+            // Nieaktywna kolumna systemowa zostaje w liście, ukryta.
+            Assert.False(lista.Grid().Columns["Check"].IsVisible);
         }
 
         [Fact]
@@ -204,6 +232,11 @@ namespace Tests
             fs.Magazyny = new[] { 1 };
             dok.Zasil(fs);
             Assert.Equal(150m, suma(dok.ToSQL()));
+            // Data wskazana 20.12 cofnięta o miesiąc: zapisane i wczytane ustawienia dają ten sam przedział.
+            dok.Zasil(new DaterSetings { RodzajDok = 1, Dokumenty = new[] { 2 }, Od = new DateTime(2026, 12, 20), Przesuwaj_ilosc_od = 1, Przesuwaj_jednostka_od = 2, DO = new DateTime(2026, 11, 30) });
+            Assert.Equal(new DateTime(2026, 11, 20), dok.Data().Od);
+            dok.FromXml(dok.ToXml());
+            Assert.Equal(new DateTime(2026, 11, 20), dok.Data().Od);
 
             mag.Zasil(new MagazynSetings { Wartosc = 0, Magazyny = new int[0] });
             Assert.Equal(65m, suma(mag.ToSQL()));

@@ -286,9 +286,9 @@ namespace i_CaldeFen
       using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
       {
 
-        int count = dc.__i_CaldeFen_Zapytanias.Count( z => z.id_profilu == id_profilu && z.Nazwa == radTBNazwa.Text );
-        // While editing, the row itself already carries the name, so only a second match counts as
-        // a duplicate.
+        // While editing, the row itself is left out, so any match is another column's name.
+        int idEdycji = Edycja == null ? 0 : Edycja.Id_zapytania;
+        int count = dc.__i_CaldeFen_Zapytanias.Count( z => z.id_profilu == id_profilu && z.Nazwa == radTBNazwa.Text && z.Id_zapytania != idEdycji );
         if( Edycja == null )
         {
           if( count > 0 )
@@ -298,7 +298,7 @@ namespace i_CaldeFen
         }
         else
         {
-          if( count > 1 )
+          if( count > 0 )
           {
             sError += "Nazwa kolumny musibyć uniklna.\n";
           }
@@ -464,7 +464,7 @@ namespace i_CaldeFen
 
     private void MasterTemplate_CellDoubleClick( object sender, GridViewCellEventArgs e )
     {
-      if( e.RowIndex > 0 )
+      if( e.RowIndex >= 0 )
       {//Pobranie
         using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
         {

@@ -376,7 +376,7 @@ namespace i_CaldeFen
                     // others are decimal 0.00. Their real values come from the grid expressions
                     // FormatujGrida sets. An empty result makes Aggregate throw, and the catch
                     // turns that into null, which ZasilGrida skips.
-                    return _dc.__i_CaldeFen_Zapytanias.Where(z => z.id_profilu == Settings.Default.AktywnyProfil && z.Typ == 3 && z.Aktywne == true).ToList().Select(z => "(SELECT " + (z.Nazwa == "Check" ? "CONVERT(bit,0)" : "0.00") + ") AS [" + z.Nazwa + "]")
+                    return _dc.__i_CaldeFen_Zapytanias.Where(z => z.id_profilu == Settings.Default.AktywnyProfil && z.Typ == 3 && (z.Aktywne == true || z.Edytowalna == false)).ToList().Select(z => "(SELECT " + (z.Nazwa == "Check" ? "CONVERT(bit,0)" : "0.00") + ") AS [" + z.Nazwa + "]")
                                 .Aggregate((z, x) => z + "\n," + x);
                 }
                 catch (InvalidOperationException) 

@@ -229,15 +229,15 @@ namespace i_CaldeFen
         }
 
         /// <summary>
-        /// Saves both the calculated dates and the shift unit and count, so a relative range can be
-        /// rebuilt from today.
+        /// Saves the pickers' dates and the shift unit and count, so the range is rebuilt from
+        /// them (or from today) when loaded.
         /// </summary>
         public DaterSetings Ustawienia()
         {
             DaterSetings d = new DaterSetings()
             {
-                Od = Data().Od,
-                DO = Data().Do,
+                Od = radDTPOd.Value,
+                DO = radDTPDo.Value,
                 OdDzis = !radRBDataWskazanaOd.IsChecked,
                 DoDzis = !radRBDataWskazanaDo.IsChecked,
                 Dokumenty = radCDDLTypyDok.CheckedItems.Select(z => Convert.ToInt32(z.Value)).ToArray(),

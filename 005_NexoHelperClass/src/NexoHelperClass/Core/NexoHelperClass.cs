@@ -121,8 +121,8 @@ namespace NexoHelperClass.Core
 
         /// <summary>
         /// Logs in on an open Sfera. A false result or an exception on the first attempt triggers one
-        /// retry, and a false result on that retry becomes an ArgumentException. Any failure disposes Sfera, so
-        /// UruchomSfere must be called again before the next login.
+        /// retry, and a false result on that retry becomes an ArgumentException. Any failure
+        /// disposes Sfera, so UruchomSfere must be called again before the next login.
         /// </summary>
         public static bool ZalogujOperatoraSfery(string sLogin, string sLoginPassword)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DlaNexo;
 using Telerik.WinControls.UI;
@@ -47,6 +48,19 @@ namespace Tests
                 Okna.Modalnie(okno.ShowDialog, () => Okna.Kliknij(okno, "radBTNrefreshPodmioty"), () => firmy.Items.Count > 0 && Okna.Kliknij(okno, "radBTNanuluj"));
                 Assert.Equal("Demo", firmy.Items[0].Text);
                 Assert.Equal(polaczenie, Pomocne.Deszyfrujv2(okno.Get_Connection));
+            }
+        }
+
+        [Fact]
+        public void ParametryPolaczeniaKolektorDB_ZapisBezSerwera()
+        {
+            // Zapisany ciąg bez serwera i bazy: okno się otwiera, a wybrany potem serwer wczytuje bazy.
+            using (ParametryPolaczeniaKolektorDB okno = new ParametryPolaczeniaKolektorDB(Pomocne.Szyfrujv2("User ID=sa;Password=Zastepnik.1")))
+            {
+                RadDropDownList serwery = Okna.Kontrolka<RadDropDownList>(okno, "radSerwerSQL");
+                serwery.Items.Add(Baza.Serwer);
+                serwery.SelectedIndex = 0;
+                Assert.Contains("Nexo_Demo", Okna.Kontrolka<RadDropDownList>(okno, "radBazyDanych").Items.Select(i => i.Text));
             }
         }
 

@@ -99,11 +99,13 @@ namespace DlaNexo
             { }
             finally
             {
-                // Selecting index 0 shows the saved server and database. This runs while
-                // bLadowanie is still true, so no reload is triggered. The flag is cleared only
-                // afterwards.
-                radSerwerSQL.SelectedIndex = 0;
-                radBazyDanych.SelectedIndex = 0;
+                // Selecting index 0 shows the saved server and database, when the string named
+                // them. This runs while bLadowanie is still true, so no reload is triggered. The
+                // flag is cleared only afterwards.
+                if (radSerwerSQL.Items.Count > 0)
+                    radSerwerSQL.SelectedIndex = 0;
+                if (radBazyDanych.Items.Count > 0)
+                    radBazyDanych.SelectedIndex = 0;
                 bLadowanie = false;
             }
         }
@@ -138,9 +140,9 @@ namespace DlaNexo
             }
             catch (Exception)
             {
-                // On failure the lists stay empty. The finally block still restores the button
-                // image and cursor.
-                ;
+                // On failure, or with no servers found, the lists stay empty and the user is told.
+                // The finally block still restores the button image and cursor.
+                RadMessageBox.Show(this, "Nie znaleziono serwerów SQL.", "Serwery SQL", MessageBoxButtons.OK, RadMessageIcon.Info);
             }
             finally
             {
@@ -181,11 +183,10 @@ namespace DlaNexo
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Connection or query errors leave the list empty with no message. The connection
-                // test shows the actual error.
-                ;
+                // Connection or query errors leave the list empty, with the error shown.
+                RadMessageBox.Show(this, "Nie można pobrać listy baz danych, ponieważ: \n\n" + ex.Message, "Błąd", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
             finally
             {

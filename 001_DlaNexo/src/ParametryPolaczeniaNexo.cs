@@ -212,11 +212,12 @@ namespace DlaNexo
                 }
 
                 // This fires radDDLserwerSQL_SelectedIndexChanged, which loads databases for the
-                // first server. With no servers it throws, and the throw is swallowed below.
+                // first server. With no servers it throws, and the catch below says so.
                 radSerwerSQL.SelectedIndex = 0;
             }
             catch (Exception)
             {
+                Telerik.WinControls.RadMessageBox.Show(this, "Nie znaleziono serwerów SQL.", "Serwery SQL", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
             }
             finally
             {
@@ -289,9 +290,9 @@ namespace DlaNexo
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-               
+                Telerik.WinControls.RadMessageBox.Show(this, "Nie można pobrać listy podmiotów, ponieważ: \n\n" + ex.Message, "Błąd", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
             }
             finally
             {
@@ -704,12 +705,16 @@ namespace DlaNexo
                     // throws a Win32Exception, which is caught below.
                     startInfo.Verb = "runas";
 
-                    Process proc = new Process();
-                    proc.StartInfo = startInfo;
-                    proc.Start();
-                    // Blocks the dialog until the copy ends. The completion message is shown
-                    // whatever the exit code.
-                    proc.WaitForExit();
+                    using (Process proc = new Process())
+                    {
+                        proc.StartInfo = startInfo;
+                        proc.Start();
+                        // Blocks the dialog until the copy ends. A non-zero exit code means the
+                        // copy failed, which the catch below reports.
+                        proc.WaitForExit();
+                        if (proc.ExitCode != 0)
+                            throw new Exception("CopyDirectory.exe zakończył działanie z kodem " + proc.ExitCode + ".");
+                    }
 
                     Telerik.WinControls.RadMessageBox.Show(this, "Proces kopiowania zakończono.", "Dostosowanie DLL", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                     // The copy is done, so the login test for the current company is allowed

@@ -102,9 +102,12 @@ namespace DlaNexo
                 finally
                 {
                     // These selections run while bLadowanie is still true. Otherwise the server
-                    // selection would fire LoadDatabase, which clears the restored company.
-                    radSerwerSQL.SelectedIndex = 0;
-                    radPodmioty.SelectedIndex = 0;
+                    // selection would fire LoadDatabase, which clears the restored company. A string
+                    // without a server or company leaves its list empty and unselected.
+                    if (radSerwerSQL.Items.Count > 0)
+                        radSerwerSQL.SelectedIndex = 0;
+                    if (radPodmioty.Items.Count > 0)
+                        radPodmioty.SelectedIndex = 0;
                     bLadowanie = false;
                 }
             }
@@ -134,6 +137,8 @@ namespace DlaNexo
                 }
                 catch (Exception)
                 {
+                    // With no servers found the selection above throws too.
+                    RadMessageBox.Show(this, "Nie znaleziono serwerów SQL.", "Serwery SQL", MessageBoxButtons.OK, RadMessageIcon.Info);
                 }
                 finally
                 {
@@ -201,8 +206,9 @@ namespace DlaNexo
                     }
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    RadMessageBox.Show(this, "Nie można pobrać listy podmiotów, ponieważ: \n\n" + ex.Message, "Błąd", MessageBoxButtons.OK, RadMessageIcon.Error);
                 }
                 finally
                 {
@@ -398,12 +404,17 @@ namespace DlaNexo
                         // the catch below reports it.
                         proc.Verb = "runas";
 
-                        Process proces = new Process();
-                        proces.StartInfo = proc;
+                        using (Process proces = new Process())
+                        {
+                            proces.StartInfo = proc;
 
-                        proces.Start();
-                        // This blocks the dialog until the copy process exits.
-                        proces.WaitForExit();
+                            proces.Start();
+                            // This blocks the dialog until the copy process exits. A non-zero exit
+                            // code means the copy failed, which the catch below reports.
+                            proces.WaitForExit();
+                            if (proces.ExitCode != 0)
+                                throw new Exception("CopyDirectory.exe zakończył działanie z kodem " + proces.ExitCode + ".");
+                        }
 
                         RadMessageBox.Show(this, "Proces kopiowania zakończono.", "Dostosowanie DLL", MessageBoxButtons.OK, RadMessageIcon.Info);
 

@@ -211,6 +211,27 @@ namespace Tests
             Assert.Equal(460m, Convert.ToDecimal(sr.Cells["DoMax"].Value));
             // Nieaktywna kolumna systemowa zostaje w liście, ukryta.
             Assert.False(lista.Grid().Columns["Check"].IsVisible);
+
+            // Przywrócenie domyślnych i zamknięcie okna bez "Zastosuj": lista bez dodanych kolumn.
+            Okna.Modalnie(() => { Okna.Kontrolka<RadButton>(lista, "radBtnKolumny").PerformClick(); return DialogResult.OK; },
+                () => (k = Application.OpenForms.OfType<Kolumny>().FirstOrDefault()) != null && Okna.Kliknij(k, "radBtnPrzywrocDomyslne"),
+                () => Okna.ZamknijKomunikat("Przywracanie") != null,
+                () => { k.BeginInvoke(new Action(k.Close)); return true; });
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM [__i-CaldeFen_Zapytania] WHERE id_profilu = @p AND Nazwa = 'StanRazem'", profil)));
+            Assert.Null(lista.Grid().Columns["StanRazem"]);
+        }
+
+        [Fact]
+        public void Kolumny_BezProfiluTylkoDoOdczytu()
+        {
+            using (Kolumny k = new Kolumny(Baza.Polaczenie(), 0))
+                Okna.Modalnie(k.ShowDialog, () =>
+                {
+                    Assert.Equal("Kolumny profilu ()", k.Text);
+                    Assert.False(Okna.Kontrolka<RadButton>(k, "radBtnDodajKolumne").Visible);
+                    k.Close();
+                    return true;
+                });
         }
 
         [Fact]
@@ -232,6 +253,20 @@ namespace Tests
             fs.Magazyny = new[] { 1 };
             dok.Zasil(fs);
             Assert.Equal(150m, suma(dok.ToSQL()));
+            // Pozycja FS wydana też WZ: bez wybranych typów liczona raz, w dokumentach swojego rodzaju.
+            int wz = Convert.ToInt32(Sql("INSERT INTO dok__Dokument (dok_Typ, dok_NrPelny, dok_DataWyst, dok_MagId, dok_KatId, dok_Status) VALUES (11, 'WZ 1/11/2026', '2026-11-05', 1, 1, @p); SELECT SCOPE_IDENTITY()", 1));
+            try
+            {
+                Sql("UPDATE dok_Pozycja SET ob_DokMagId = @p WHERE ob_DokHanId = 1 AND ob_TowId = 1", wz);
+                dok.Zasil(new DaterSetings { RodzajDok = 1, Od = new DateTime(2026, 11, 1), DO = new DateTime(2026, 11, 30) });
+                Assert.Equal(180m, suma(dok.ToSQL()));
+                dok.Zasil(new DaterSetings { RodzajDok = 0, Od = new DateTime(2026, 11, 1), DO = new DateTime(2026, 11, 30) });
+                Assert.Equal(350m, suma(dok.ToSQL()));
+            }
+            finally
+            {
+                Sql("UPDATE dok_Pozycja SET ob_DokMagId = NULL WHERE ob_DokMagId = @p; DELETE FROM dok__Dokument WHERE dok_Id = @p", wz);
+            }
             // Data wskazana 20.12 cofnięta o miesiąc: zapisane i wczytane ustawienia dają ten sam przedział.
             dok.Zasil(new DaterSetings { RodzajDok = 1, Dokumenty = new[] { 2 }, Od = new DateTime(2026, 12, 20), Przesuwaj_ilosc_od = 1, Przesuwaj_jednostka_od = 2, DO = new DateTime(2026, 11, 30) });
             Assert.Equal(new DateTime(2026, 11, 20), dok.Data().Od);
@@ -331,6 +366,8 @@ namespace Tests
         [Fact]
         public void ParametryZD_ZapisaneWProfilu()
         {
+            // Okno czyta i zapisuje swój profil, nie aktywny.
+            Ustawienia.Default.AktywnyProfil = 0;
             ParametryZD p = new ParametryZD(Baza.Polaczenie(), profil);
             p.ZasilKontrolki();
             string pytanie = null;

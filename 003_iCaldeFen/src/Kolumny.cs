@@ -106,7 +106,7 @@ namespace i_CaldeFen
       using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
       {
         var v = dc.__i_CaldeFen_Profiles.SingleOrDefault( z => z.id_profilu == id_profilu );
-        Text = String.Format( "Kolumny profilu ({0})", v.Nazwa );
+        Text = String.Format( "Kolumny profilu ({0})", v?.Nazwa );
         // Only rows with Kolejnosc > 0 are listed. Every refresh below uses the same filter.
         radGVKolumny.DataSource = dc.__i_CaldeFen_Zapytanias.Where( z => z.id_profilu == id_profilu && z.Kolejnosc > 0 ).OrderBy( z => z.Kolejnosc );
         radGVKolumny.CommandCellClick += new CommandCellClickEventHandler( radGridView1_CommandCellClick );
@@ -339,7 +339,8 @@ namespace i_CaldeFen
           {
 
             var edit = dc.__i_CaldeFen_Zapytanias.SingleOrDefault( z => z.id_profilu == id_profilu && z.Id_zapytania == Edycja.Id_zapytania );
-            var old = edit.Kolejnosc.Value;
+            // A column deleted meanwhile keeps its place: nothing is shifted and nothing is saved.
+            var old = edit != null ? edit.Kolejnosc.Value : Convert.ToInt32( radSEKolejnosc.Value );
             var ne = Convert.ToInt32( radSEKolejnosc.Value );
             if( old != ne )
             {
@@ -490,7 +491,8 @@ namespace i_CaldeFen
             bOk = Pomocne.Pomocne.RunSQL( sqlconnection, String.Format( "DELETE FROM [dbo].[__i-CaldeFen_Zapytania] WHERE id_profilu={0}", id_profilu ), true );
             if( bOk )
             {
-              Pomocne.Pomocne.RunSQL( sqlconnection, String.Format( "EXEC  [dbo].[__i-CaldeFen_Zapytania_Dodaj] {0}", id_profilu ), true );
+              bCzySaZmiany = true;
+              bOk = Pomocne.Pomocne.RunSQL( sqlconnection, String.Format( "EXEC  [dbo].[__i-CaldeFen_Zapytania_Dodaj] {0}", id_profilu ), true );
               if( bOk )
               {
                 using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
@@ -501,10 +503,9 @@ namespace i_CaldeFen
             }
           }
         }
-        catch( Exception )
+        catch( Exception ex )
         {
-
-
+          RadMessageBox.Show( this, ex.Message, "Przywracanie", MessageBoxButtons.OK, RadMessageIcon.Error );
         }
       }
       

@@ -486,9 +486,11 @@ namespace i_CaldeFen
                 String[] sel = gvDane.SelectedRows.Select(z => (z.Cells["tw_Id"].Value ?? "").ToString()).ToArray();
                 
                 // The prefixed string is written back to sConStr, so every helper below and every
-                // later query in this control uses it. SqlClient takes the last value of a keyword
-                // given twice, so a Connection Timeout already in sConStr wins over this prefix.
-                sConStr = "Connection Timeout=120;" + sConStr;
+                // later query in this control uses it; it is prefixed once, not on every refresh.
+                // SqlClient takes the last value of a keyword given twice, so a Connection Timeout
+                // already in sConStr wins over this prefix.
+                if (!sConStr.StartsWith("Connection Timeout=120;"))
+                    sConStr = "Connection Timeout=120;" + sConStr;
 
                 using (SqlConnection cnn = new SqlConnection(sConStr))
                 {
@@ -820,7 +822,7 @@ namespace i_CaldeFen
 
         private void radIloscZamExp_Click(object sender, EventArgs e)
         {
-            RadExpressionEditorForm f = new RadExpressionEditorForm(gvDane.Columns["Tw_Id"]);
+            RadExpressionEditorForm f = new RadExpressionEditorForm(gvDane.Columns["IleDoZam"]);
             f.CausesValidation = false;
             f.AutoValidate = AutoValidate.Disable;
             
@@ -961,9 +963,11 @@ namespace i_CaldeFen
                 {
                     cnn.Open();
 
-                    ParametryZD form = new ParametryZD(sConStr, Settings.Default.AktywnyProfil);
-                    form.ZasilKontrolki();
-                    form.ShowDialog();
+                    using (ParametryZD form = new ParametryZD(sConStr, Settings.Default.AktywnyProfil))
+                    {
+                        form.ZasilKontrolki();
+                        form.ShowDialog();
+                    }
                 }
             }
             catch (Exception ex)
@@ -1054,16 +1058,19 @@ namespace i_CaldeFen
                 
                 var a = form.ShowDialog(this);
 
-                if (a == DialogResult.OK)
+                // Columns changed in the database (deleted, saved, defaults restored) are loaded
+                // also when the window is closed without applying.
+                if (a == DialogResult.OK || form.bCzySaZmiany)
                 {                    
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     ZasilGrida();
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                RadMessageBox.Show(this, String.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace), "Kolumny()", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
             }
         }
                 
@@ -1222,6 +1229,7 @@ namespace i_CaldeFen
 
 
                 tworzenieZamowienia.ShowDialog();                
+                tworzenieZamowienia.Dispose();
                
             }
         } 

@@ -202,9 +202,10 @@ namespace i_CaldeFen
         {
 
             String SQL = "(select isnull(sum([ob_IloscMag]),0) ";
-            // A line item counts if it belongs to the document either as the trade document or as
-            // the warehouse document.
-            SQL += " from [dok__Dokument] WITH (NOLOCK) join [dok_Pozycja] WITH (NOLOCK) on [ob_DokHanId] = [dok_Id] or [ob_DokMagId] = [dok_Id] where ";
+            // A line item counts through the document of the chosen kind: its trade document for
+            // trade documents, its warehouse document for warehouse ones, so an item on both is
+            // counted once.
+            SQL += " from [dok__Dokument] WITH (NOLOCK) join [dok_Pozycja] WITH (NOLOCK) on " + (radDDLRodzajDok.SelectedIndex == 1 ? "[ob_DokHanId]" : "[ob_DokMagId]") + " = [dok_Id] where ";
             SQL += "ob_TowId = Tw.tw_Id ";
             SQL += "and dok_DefiniowalnyId IS NULL ";
             // An empty selection means no filter. The Count check is also needed because Aggregate

@@ -273,7 +273,7 @@ namespace i_CaldeFen
         {
             using (DataClasses1DataContext DB = new DataClasses1DataContext(this.sConStr))
             {
-                __i_CaldeFen_Profile profil = DB.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == Properties.Settings.Default.AktywnyProfil);
+                __i_CaldeFen_Profile profil = DB.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == this.id_profilu);
 
                 // Profile code: -1 means supplier, 0 means producer, and any other value is the id
                 // of the chosen contractor.
@@ -298,7 +298,7 @@ namespace i_CaldeFen
         {
             using (DataClasses1DataContext DB = new DataClasses1DataContext(this.sConStr))
             {
-                __i_CaldeFen_Profile profil = DB.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == Properties.Settings.Default.AktywnyProfil);
+                __i_CaldeFen_Profile profil = DB.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == this.id_profilu);
                 // Writes the same codes that Load reads: -1 supplier, 0 producer, otherwise the
                 // contractor id.
                 if (radRBDostawca.IsChecked)

@@ -17,25 +17,31 @@ namespace PomocneRad
         public static void ZasilKontrolke(ref RadCheckedDropDownList Lista, SqlConnection myConn, string sSQL, string sValue = "Value", string sName = "Name")
         {
             Lista.BeginUpdate();
-            if (Lista.Items.Count > 0)
+            try
             {
-                Lista.Items.Clear();
-            }
-            RadCheckedListDataItem li = null;
-            using (SqlCommand cmd = new SqlCommand(sSQL, myConn))
-            {
-                using (IDataReader rdr = cmd.ExecuteReader())
+                if (Lista.Items.Count > 0)
                 {
-                    while (rdr.Read())
+                    Lista.Items.Clear();
+                }
+                RadCheckedListDataItem li = null;
+                using (SqlCommand cmd = new SqlCommand(sSQL, myConn))
+                {
+                    using (IDataReader rdr = cmd.ExecuteReader())
                     {
-                        li = new RadCheckedListDataItem();
-                        li.Value = SqlDataHelper.GetString(rdr, sValue);
-                        li.Text = SqlDataHelper.GetString(rdr, sName);
-                        Lista.Items.Add(li);
+                        while (rdr.Read())
+                        {
+                            li = new RadCheckedListDataItem();
+                            li.Value = SqlDataHelper.GetString(rdr, sValue);
+                            li.Text = SqlDataHelper.GetString(rdr, sName);
+                            Lista.Items.Add(li);
+                        }
                     }
                 }
             }
-            Lista.EndUpdate();
+            finally
+            {
+                Lista.EndUpdate();
+            }
 
         }
         public static void DodajElement(ref RadCheckedDropDownList Lista, int iValue, string sName, bool bChecked = false)
@@ -174,7 +180,7 @@ namespace PomocneRad
             try
             {
                 // Clearing happens inside the try, so a failed query leaves the list empty or only
-                // partly filled, and EndUpdate still runs.
+                // partly filled; EndUpdate still runs and the error goes on to the caller.
                 if (Lista.Items.Count > 0)
                 {
                     Lista.Items.Clear();
@@ -197,9 +203,10 @@ namespace PomocneRad
                     }
                 }
             }
-            catch (Exception)
-            { }
-            Lista.EndUpdate();
+            finally
+            {
+                Lista.EndUpdate();
+            }
 
         }
         public static void DodajElement(ref RadDropDownList Lista, int iValue, string sName)
@@ -249,6 +256,7 @@ namespace PomocneRad
                 li.Text = ListaTemp.Items[i].Text;
                 Lista.Items.Add(li);
             }
+            ListaTemp.Dispose();
         }
         /// <summary>
         /// If nothing matches, SelectedIndex is left as it was.

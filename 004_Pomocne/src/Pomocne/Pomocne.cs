@@ -234,18 +234,19 @@ namespace Pomocne
         /// <param name="file"></param>
         public static void OtworzPlik(string file, bool bCzekaj = false)
         {
-            Process MojProcess = new Process();
-
-            MojProcess.StartInfo.FileName = file;
-            MojProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-            MojProcess.StartInfo.Verb = "Open";
-            MojProcess.StartInfo.CreateNoWindow = true;
-            MojProcess.Start();
+            using (Process MojProcess = new Process())
+            {
+                MojProcess.StartInfo.FileName = file;
+                MojProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                MojProcess.StartInfo.Verb = "Open";
+                MojProcess.StartInfo.CreateNoWindow = true;
+                MojProcess.Start();
+            }
 
             if (bCzekaj)
             {
-                // With bCzekaj the caller is blocked for 20 seconds, then polls until the file can
-                // be opened for writing.
+                // With bCzekaj the caller is blocked for 20 seconds, then polls until no other
+                // program holds the file open.
                 System.Threading.Thread.Sleep(20000);
                 while (CzyZajety(file)) ;
             }
@@ -253,15 +254,16 @@ namespace Pomocne
 
         public static bool CzyZajety(string sPlik)
         {
-            // Returns false when the file is missing or can be opened for writing; any error while
-            // opening counts as busy. Each call sleeps about 1 to 2 seconds.
+            // Returns false when the file is missing or can be opened with no sharing (no other
+            // program holds it open, read-only files too); any error while opening counts as busy.
+            // Each call sleeps about 1 to 2 seconds.
             bool bZajety = true;
             try
             {
                 if (File.Exists(sPlik))
                 {
                     System.Threading.Thread.Sleep(1000);
-                    using (FileStream fs = File.Open(sPlik, FileMode.Open, FileAccess.Write))
+                    using (FileStream fs = File.Open(sPlik, FileMode.Open, FileAccess.Read, FileShare.None))
                     {
                         bZajety = false;
                         fs.Close();
@@ -284,26 +286,29 @@ namespace Pomocne
         /// <param name="file"></param>
         public static void WydrukujPDFzPliku(string file)
         {
-            Process MojProcess = new Process();
-
-            MojProcess.StartInfo.FileName = file;
-            MojProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            // The "PrintTo" verb hands the file to the program registered for it. The wait is
-            // capped at 4 seconds and does not fail when printing takes longer.
-            MojProcess.StartInfo.Verb = "PrintTo";
-            MojProcess.StartInfo.CreateNoWindow = true;
-            MojProcess.Start();
-            MojProcess.WaitForExit(4000);
+            using (Process MojProcess = new Process())
+            {
+                MojProcess.StartInfo.FileName = file;
+                MojProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                // The "PrintTo" verb hands the file to the program registered for it. The wait is
+                // capped at 4 seconds and does not fail when printing takes longer.
+                MojProcess.StartInfo.Verb = "PrintTo";
+                MojProcess.StartInfo.CreateNoWindow = true;
+                MojProcess.Start();
+                MojProcess.WaitForExit(4000);
+            }
         }
 
         public static void OtworzPDFzPliku(string file)
         {
-            Process MojProcess = new Process();
-            MojProcess.StartInfo.FileName = file;
-            MojProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-            MojProcess.StartInfo.Verb = "Open";
-            MojProcess.StartInfo.CreateNoWindow = true;
-            MojProcess.Start();
+            using (Process MojProcess = new Process())
+            {
+                MojProcess.StartInfo.FileName = file;
+                MojProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                MojProcess.StartInfo.Verb = "Open";
+                MojProcess.StartInfo.CreateNoWindow = true;
+                MojProcess.Start();
+            }
         }
         //Drukuj PDF
         public static void WydrukujPDF(byte[] @pdf)
@@ -575,7 +580,7 @@ namespace Pomocne
         public static int DajIloscDniDlaTerminuPlatnosci(SqlConnection connection,
             int idTP)
         {
-            // Errors are swallowed without a message; a missing or failed lookup gives 0 days.
+            // A missing lookup gives 0 days; a failed one shows its error, as DajTerminPlatnosciDla does.
             int iIleDni = 0;
 
             try
@@ -598,8 +603,8 @@ namespace Pomocne
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
 
             return iIleDni;
         }

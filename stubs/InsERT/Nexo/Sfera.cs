@@ -99,7 +99,7 @@ namespace InsERT.Moria.Sfera
         }
     }
 
-    /// <summary>Połączenie z fabryki Sfery; Open na otwartym połączeniu nic nie robi.</summary>
+    /// <summary>Połączenie z fabryki Sfery; jak SqlConnection, Open na otwartym połączeniu zgłasza błąd.</summary>
     internal class PolaczenieSfery : DbConnection
     {
         private readonly SqlConnection c;
@@ -113,7 +113,7 @@ namespace InsERT.Moria.Sfera
         public override ConnectionState State { get { return c.State; } }
         public override void ChangeDatabase(string databaseName) { c.ChangeDatabase(databaseName); }
         public override void Close() { c.Close(); }
-        public override void Open() { if (c.State != ConnectionState.Open) c.Open(); }
+        public override void Open() { c.Open(); }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return c.BeginTransaction(isolationLevel); }
         protected override DbCommand CreateDbCommand() { return c.CreateCommand(); }
         protected override void Dispose(bool disposing) { if (disposing) c.Dispose(); base.Dispose(disposing); }

@@ -354,6 +354,7 @@ namespace NexoHelperClass.Core
                         Rozszerzenia.WypiszBledy(odnaleziona);
                         warningi_DodawaniaProduktow = "Błąd przy tworzeniu Stawka Vat Sprzedaży (" + vatSymbol + ") - " + Rozszerzenia.getBledy();
                         Rozszerzenia.bledy = null;
+                        odnaleziona.Dispose();
                     }
                 }
                 catch (Exception)
@@ -732,7 +733,9 @@ namespace NexoHelperClass.Core
                     using (DbCommand com = con.CreateCommand())
                     {
                         com.CommandText = sqlQuery;
-                        con.Open();
+                        // The factory has already opened the connection; opening it again throws.
+                        if (con.State != ConnectionState.Open)
+                            con.Open();
 
                         using (DbDataReader reader = com.ExecuteReader())
                         {
@@ -771,7 +774,9 @@ namespace NexoHelperClass.Core
                     using (DbCommand com = con.CreateCommand())
                     {
                         com.CommandText = sqlQuery;
-                        con.Open();
+                        // The factory has already opened the connection; opening it again throws.
+                        if (con.State != ConnectionState.Open)
+                            con.Open();
 
                         using (DbDataReader reader = com.ExecuteReader())
                         {
@@ -889,6 +894,9 @@ namespace NexoHelperClass.Core
             Podmiot podmiot = Sfera.PodajObiektTypu<IPodmioty>().Dane.Wszystkie().Where(p => p.Id == idKh).FirstOrDefault();
 
 
+            // An order prepared earlier and not saved is released before it is replaced.
+            if (Zamowienie != null)
+                Zamowienie.Dispose();
             Zamowienie = Sfera.PodajObiektTypu<IZamowieniaOdKlientow>().Utworz(KonfiguracjeDokumentow.DaneDomyslne.ZamowienieOdKlienta);
             // When no issue date is given, today's date is used.
             Zamowienie.Dane. DataWprowadzenia = preZam.DataWystawienia ?? DateTime.Today;
@@ -1072,8 +1080,8 @@ namespace NexoHelperClass.Core
         /// <returns>True jeżeli dodawanie powiedzie się</returns>
         public static bool Kontrahent_DodajPodmiot(SubObjects.SubKontrahent pKontrahent)
         {
-            // Warnings are reset on every call. A failed save stores its message here and returns
-            // false without disposing the entity.
+            // Warnings are reset on every call. A failed save stores its message here, disposes the
+            // entity and returns false.
             warningi_DodawaniaKontrahentow = null;
 
             //definiujemy nowy podmiot
@@ -1095,6 +1103,7 @@ namespace NexoHelperClass.Core
             {
                 Rozszerzenia.WypiszBledy(podmiot);
                 warningi_DodawaniaKontrahentow = "Błąd podczas dodawania podmiotu " + pKontrahent.Nazwa + " - " + Rozszerzenia.getBledy();
+                podmiot.Dispose();
                 return false;
             }
 
@@ -1300,8 +1309,8 @@ namespace NexoHelperClass.Core
         }
 
         /// <summary>
-        /// Returns true when the entity was found, even if Zapisz returns false. An unknown id or
-        /// any exception returns false.
+        /// Returns what Zapisz returns for the found entity. An unknown id or any exception returns
+        /// false.
         /// </summary>
         public static bool Klient_Aktualizuj(int idKh, SubObjects.SubKontrahent pKontrahent)
         {
@@ -1329,9 +1338,9 @@ namespace NexoHelperClass.Core
                     adres.Szczegoly.Miejscowosc = pKontrahent.Miejscowosc;
                     adres.Szczegoly.KodPocztowy = pKontrahent.KodPocztowy;
 
-                    podmiot.Zapisz();
+                    bool bZapisano = podmiot.Zapisz();
                     podmiot.Dispose();
-                    return true;
+                    return bZapisano;
                 }
                 else
                     return false;
@@ -1398,9 +1407,8 @@ namespace NexoHelperClass.Core
                         dokument.Dane.PobierzEncjeZaawansowanychPolWlasnych().UstawWartoscPola(sPW_cut, sPoleWartosc);
                     }
 
-                    // Save is reached only when the document exists. For an unknown id the
-                    // resulting exception is swallowed when bCicho is true, and false is returned.
-                    btypZwrotu = dokument.Zapisz();
+                    // Save is reached only when the document exists. An unknown id returns false.
+                    btypZwrotu = dokument != null && dokument.Zapisz();
                 }
             }
             catch (Exception e)
@@ -1466,7 +1474,7 @@ namespace NexoHelperClass.Core
                         dokument.Dane.PobierzEncjeZaawansowanychPolWlasnych().UstawWartoscPola(sPW_cut, sPoleWartosc);
                     }
 
-                    btypZwrotu = dokument.Zapisz();
+                    btypZwrotu = dokument != null && dokument.Zapisz();
                 }
             }
             catch (Exception e)

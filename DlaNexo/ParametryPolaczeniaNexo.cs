@@ -25,7 +25,7 @@ namespace DlaNexo
         private Telerik.WinControls.UI.RadDropDownList radSerwerSQL;
         private Telerik.WinControls.UI.RadLabel radLabel1;
         private Telerik.WinControls.UI.RadGroupBox radGroupBox2;
-        private Telerik.WinControls.UI.RadButton radBTNrefreschUsers;
+        private Telerik.WinControls.UI.RadButton radBTNrefreshUsers;
         private Telerik.WinControls.UI.RadButton radBTNrefreshPodmioty;
         private Telerik.WinControls.UI.RadDropDownList radUzytkownicy;
         private Telerik.WinControls.UI.RadLabel radLBLtestUser;
@@ -311,7 +311,7 @@ namespace DlaNexo
         {
             // Users in the recycle bin are excluded. Osoba_Id is used as the item value that
             // ZrobGetUser stores.
-            string SKUser = "SELECT Osoba_Id AS [IdUser], Nazwa AS [NazwaUser] FROM ModelDanychContainer.Uzytkownicy WHERE IsInRecycleBin = 0";
+            string query = "SELECT Osoba_Id AS [IdUser], Nazwa AS [NazwaUser] FROM ModelDanychContainer.Uzytkownicy WHERE IsInRecycleBin = 0";
 
             // Cleared before connecting, so a failed connection leaves the user list empty.
             this.radUzytkownicy.Items.Clear();
@@ -321,7 +321,7 @@ namespace DlaNexo
                 {
                     conn.Open();
 
-                    using (SqlCommand command = new SqlCommand(SKUser, conn))
+                    using (SqlCommand command = new SqlCommand(query, conn))
                     {
                         using (SqlDataReader reader = command.ExecuteReader())
                         {
@@ -664,7 +664,7 @@ namespace DlaNexo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void radBTNrefreschUsers_Click(object sender, EventArgs e)
+        private void radBTNrefreshUsers_Click(object sender, EventArgs e)
         {
             LoadUsers();
         }
@@ -760,7 +760,7 @@ namespace DlaNexo
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
             this.radGroupBox2 = new Telerik.WinControls.UI.RadGroupBox();
             this.radLBPobierzDLL = new Telerik.WinControls.UI.RadLabel();
-            this.radBTNrefreschUsers = new Telerik.WinControls.UI.RadButton();
+            this.radBTNrefreshUsers = new Telerik.WinControls.UI.RadButton();
             this.radBTNrefreshPodmioty = new Telerik.WinControls.UI.RadButton();
             this.radUzytkownicy = new Telerik.WinControls.UI.RadDropDownList();
             this.radLBLtestUser = new Telerik.WinControls.UI.RadLabel();
@@ -788,7 +788,7 @@ namespace DlaNexo
             ((System.ComponentModel.ISupportInitialize)(this.radGroupBox2)).BeginInit();
             this.radGroupBox2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.radLBPobierzDLL)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radBTNrefreschUsers)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radBTNrefreshUsers)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radBTNrefreshPodmioty)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radUzytkownicy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLBLtestUser)).BeginInit();
@@ -934,7 +934,7 @@ namespace DlaNexo
             // 
             this.radGroupBox2.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.radGroupBox2.Controls.Add(this.radLBPobierzDLL);
-            this.radGroupBox2.Controls.Add(this.radBTNrefreschUsers);
+            this.radGroupBox2.Controls.Add(this.radBTNrefreshUsers);
             this.radGroupBox2.Controls.Add(this.radBTNrefreshPodmioty);
             this.radGroupBox2.Controls.Add(this.radUzytkownicy);
             this.radGroupBox2.Controls.Add(this.radLBLtestUser);
@@ -962,19 +962,19 @@ namespace DlaNexo
             this.radLBPobierzDLL.Text = "Nadpisz binaria";
             this.radLBPobierzDLL.Click += new System.EventHandler(this.radLBPobierzDLL_Click);
             // 
-            // radBTNrefreschUsers
+            // radBTNrefreshUsers
             // 
-            this.radBTNrefreschUsers.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.radBTNrefreschUsers.Font = new System.Drawing.Font("Webdings", 8.25F);
-            this.radBTNrefreschUsers.Image = global::DlaNexo.Properties.Resources.refresh_icon;
-            this.radBTNrefreschUsers.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radBTNrefreschUsers.Location = new System.Drawing.Point(312, 89);
-            this.radBTNrefreschUsers.Name = "radBTNrefreschUsers";
-            this.radBTNrefreschUsers.Size = new System.Drawing.Size(19, 21);
-            this.radBTNrefreschUsers.TabIndex = 8;
-            this.radBTNrefreschUsers.Text = " ";
-            this.radBTNrefreschUsers.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
-            this.radBTNrefreschUsers.Click += new System.EventHandler(this.radBTNrefreschUsers_Click);
+            this.radBTNrefreshUsers.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.radBTNrefreshUsers.Font = new System.Drawing.Font("Webdings", 8.25F);
+            this.radBTNrefreshUsers.Image = global::DlaNexo.Properties.Resources.refresh_icon;
+            this.radBTNrefreshUsers.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radBTNrefreshUsers.Location = new System.Drawing.Point(312, 89);
+            this.radBTNrefreshUsers.Name = "radBTNrefreshUsers";
+            this.radBTNrefreshUsers.Size = new System.Drawing.Size(19, 21);
+            this.radBTNrefreshUsers.TabIndex = 8;
+            this.radBTNrefreshUsers.Text = " ";
+            this.radBTNrefreshUsers.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
+            this.radBTNrefreshUsers.Click += new System.EventHandler(this.radBTNrefreshUsers_Click);
             // 
             // radBTNrefreshPodmioty
             // 
@@ -1108,7 +1108,7 @@ namespace DlaNexo
             this.radGroupBox2.ResumeLayout(false);
             this.radGroupBox2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.radLBPobierzDLL)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radBTNrefreschUsers)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radBTNrefreshUsers)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radBTNrefreshPodmioty)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radUzytkownicy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLBLtestUser)).EndInit();

@@ -383,13 +383,13 @@ namespace DlaNexo
 
                 // A null deployment name means the company has no deployment, and nothing is
                 // copied.
-                string DCName = Pomocne.DajDeploymentName(radPodmioty.Text.Length > 0 ? "Nexo_" + radPodmioty.Text : "", ConnectionString);
+                string deploymentName = Pomocne.DajDeploymentName(radPodmioty.Text.Length > 0 ? "Nexo_" + radPodmioty.Text : "", ConnectionString);
 
-                if (DCName != null)
+                if (deploymentName != null)
                 {
                     // The binaries come from the per-user local application data deployment folder
                     // of the selected deployment.
-                    string sourcePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"InsERT\Deployments\Nexo\", DCName, "Binaries");
+                    string sourcePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"InsERT\Deployments\Nexo\", deploymentName, "Binaries");
                     string targetPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
                     try

@@ -1,6 +1,4 @@
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using Pomocne;
 
 namespace Pomocne
 {
@@ -15,9 +13,8 @@ namespace Pomocne
         {
             string sWynik = "";
             if (sTekst.Length > iDlugosc)
-            {{
+            {
                 sWynik = sTekst.Substring(0, iDlugosc);
-            }
             }
             else
             {
@@ -28,5 +25,4 @@ namespace Pomocne
             return sWynik;
         }
     }
-
 }

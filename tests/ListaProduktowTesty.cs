@@ -379,7 +379,7 @@ namespace Tests
                     PomocneRad.PomocneDropDownList.UstawWybrany(ref k, 3);
                     k = Okna.Kontrolka<RadDropDownList>(p, "radDDLMagazyn");
                     PomocneRad.PomocneDropDownList.UstawWybrany(ref k, 2);
-                    p.BeginInvoke(new Action(() => Okna.Kontrolka<RadCheckBox>(p, "radCBWyswietlacDokuemnt").Checked = false));
+                    p.BeginInvoke(new Action(() => Okna.Kontrolka<RadCheckBox>(p, "radCBWyswietlacDokument").Checked = false));
                     return true;
                 },
                 () => (pytanie = Okna.ZamknijKomunikat("")) != null,
@@ -395,7 +395,7 @@ namespace Tests
                 Assert.True(Okna.Kontrolka<RadRadioButton>(q, "radRBWskazany").IsChecked);
                 Assert.Equal(3, Convert.ToInt32(Okna.Kontrolka<RadDropDownList>(q, "radDDLKontrahent").SelectedValue));
                 Assert.Equal(2, Convert.ToInt32(Okna.Kontrolka<RadDropDownList>(q, "radDDLMagazyn").SelectedValue));
-                Assert.False(Okna.Kontrolka<RadCheckBox>(q, "radCBWyswietlacDokuemnt").Checked);
+                Assert.False(Okna.Kontrolka<RadCheckBox>(q, "radCBWyswietlacDokument").Checked);
                 q.Close();
                 return true;
             });

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace i_CaldeFen
 {
-    static class Rozszezenia
+    static class Rozszerzenia
     {
         public static string ToXml<T>(this T x)
         {
@@ -25,7 +25,7 @@ namespace i_CaldeFen
             return (T)s.Deserialize(r);
 
         }
-        public static string DefautIfDbNull(this object x, string def)
+        public static string DefaultIfDbNull(this object x, string def)
         {
             // Only DBNull is replaced by the default. A plain null reference throws on ToString.
             if (x == DBNull.Value)

@@ -16,7 +16,7 @@ namespace i_CaldeFen
     /// mapping source is supplied.
     /// </summary>
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name = "Demo_CaldeFen_GT")]
-    public class DataClasses1DataContext : System.Data.Linq.DataContext
+    public class DataClassesGTDataContext : System.Data.Linq.DataContext
     {
         /// <summary>
         /// Shared by every instance so the attribute mapping is built once from the entity classes
@@ -28,17 +28,17 @@ namespace i_CaldeFen
         /// Takes the connection string from the application settings, so the target database
         /// changes with configuration, not code.
         /// </summary>
-        public DataClasses1DataContext()
+        public DataClassesGTDataContext()
             : base(global::i_CaldeFen.Properties.Settings.Default.GT_Demo_ConnectionString, mappingSource)
         {
         }
 
-        public DataClasses1DataContext(string connection)
+        public DataClassesGTDataContext(string connection)
                     : base(connection, mappingSource)
         {
         }
 
-        public DataClasses1DataContext(IDbConnection connection)
+        public DataClassesGTDataContext(IDbConnection connection)
             : base(connection, mappingSource)
             {
             }
@@ -47,12 +47,12 @@ namespace i_CaldeFen
         /// A mapping source passed here replaces the shared attribute mapping, so the entity
         /// attributes are ignored if it maps differently.
         /// </summary>
-        public DataClasses1DataContext(string connection, MappingSource mappingSource)
+        public DataClassesGTDataContext(string connection, MappingSource mappingSource)
                     : base(connection, mappingSource)
             {
             }
 
-        public DataClasses1DataContext(IDbConnection connection, MappingSource mappingSource)
+        public DataClassesGTDataContext(IDbConnection connection, MappingSource mappingSource)
             : base(connection, mappingSource)
             {
             }

@@ -245,10 +245,10 @@ namespace i_CaldeFen
       this.radGVKolumny.ShowCellErrors = false;
       this.radGVKolumny.Size = new System.Drawing.Size( 768, 327 );
       this.radGVKolumny.TabIndex = 6;
-      this.radGVKolumny.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler( this.radGridView1_CellFormatting );
+      this.radGVKolumny.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler( this.radGVKolumny_CellFormatting );
       this.radGVKolumny.ValueChanging += new Telerik.WinControls.UI.ValueChangingEventHandler( this.radGVKolumny_ValueChanging );
-      this.radGVKolumny.SelectionChanged += new System.EventHandler( this.MasterTemplate_SelectionChanged );
-      this.radGVKolumny.CellDoubleClick += new Telerik.WinControls.UI.GridViewCellEventHandler( this.MasterTemplate_CellDoubleClick );
+      this.radGVKolumny.SelectionChanged += new System.EventHandler( this.radGVKolumny_SelectionChanged );
+      this.radGVKolumny.CellDoubleClick += new Telerik.WinControls.UI.GridViewCellEventHandler( this.radGVKolumny_CellDoubleClick );
       // 
       // iCaldeFenZapytaniaBindingSource
       // 

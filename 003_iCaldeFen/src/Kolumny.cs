@@ -103,13 +103,13 @@ namespace i_CaldeFen
     #region Forma - zdarzenia
     private void Kolumny_Load( object sender, EventArgs e )
     {
-      using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+      using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
       {
         var v = dc.__i_CaldeFen_Profiles.SingleOrDefault( z => z.id_profilu == id_profilu );
         Text = String.Format( "Kolumny profilu ({0})", v?.Nazwa );
         // Only rows with Kolejnosc > 0 are listed. Every refresh below uses the same filter.
         radGVKolumny.DataSource = dc.__i_CaldeFen_Zapytanias.Where( z => z.id_profilu == id_profilu && z.Kolejnosc > 0 ).OrderBy( z => z.Kolejnosc );
-        radGVKolumny.CommandCellClick += new CommandCellClickEventHandler( radGridView1_CommandCellClick );
+        radGVKolumny.CommandCellClick += new CommandCellClickEventHandler( radGVKolumny_CommandCellClick );
       }
       // The designer caps the spinner at 1, so the cap is raised here to accept any position.
       radSEKolejnosc.Maximum = decimal.MaxValue;
@@ -137,7 +137,7 @@ namespace i_CaldeFen
       }
     }
 
-    private void radGridView1_CommandCellClick( object sender, EventArgs e )
+    private void radGVKolumny_CommandCellClick( object sender, EventArgs e )
     {
       GridCommandCellElement cel = (GridCommandCellElement) sender;
       // Dispatches on header text, so these strings must match the command columns' HeaderText in
@@ -148,7 +148,7 @@ namespace i_CaldeFen
           {
             if( RadMessageBox.Show( this, "Czy na pewno chcesz usunąć kolumnę", "Usuwanie", MessageBoxButtons.YesNo, RadMessageIcon.Question ) == DialogResult.Yes )
             {
-              using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+              using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
               {
                 dc.__i_CaldeFen_Zapytanias.DeleteOnSubmit( dc.__i_CaldeFen_Zapytanias.Single( z =>
                   z.id_profilu == id_profilu &&
@@ -162,7 +162,7 @@ namespace i_CaldeFen
           break;
         case "Edytuj":
           {//Pobranie
-            using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+            using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
             {
               Edycja = dc.__i_CaldeFen_Zapytanias.Single( z =>
                   z.id_profilu == id_profilu &&
@@ -175,7 +175,7 @@ namespace i_CaldeFen
       }
     }
 
-    private void radGridView1_CellFormatting( object sender, CellFormattingEventArgs e )
+    private void radGVKolumny_CellFormatting( object sender, CellFormattingEventArgs e )
     {
       if( e.CellElement.ColumnInfo is GridViewCommandColumn )
       {
@@ -238,7 +238,7 @@ namespace i_CaldeFen
     #endregion
 
     #region Formularz - zdarzenia
-    private void MasterTemplate_SelectionChanged( object sender, EventArgs e )
+    private void radGVKolumny_SelectionChanged( object sender, EventArgs e )
     {
       if( radGVKolumny.SelectedRows.Count > 0 )
       {
@@ -283,7 +283,7 @@ namespace i_CaldeFen
         sError += "Nazwa kolumny może zawierać jedynie cyfry i litery.\n";
       }
       //Nazwa kolumny musibyć uniklna.
-      using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+      using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
       {
 
         // While editing, the row itself is left out, so any match is another column's name.
@@ -333,7 +333,7 @@ namespace i_CaldeFen
     {
       if( Walidacja() )
       {
-        using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+        using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
         {
           if( Edycja != null )
           {
@@ -449,7 +449,7 @@ namespace i_CaldeFen
     private void radGVKolumny_ValueChanging( object sender, ValueChangingEventArgs e )
     {
       var r = radGVKolumny.SelectedRows.First();
-      using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+      using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
       {
         dc.__i_CaldeFen_Zapytanias.Single( z =>
               z.id_profilu == id_profilu &&
@@ -463,11 +463,11 @@ namespace i_CaldeFen
 
     }
 
-    private void MasterTemplate_CellDoubleClick( object sender, GridViewCellEventArgs e )
+    private void radGVKolumny_CellDoubleClick( object sender, GridViewCellEventArgs e )
     {
       if( e.RowIndex >= 0 )
       {//Pobranie
-        using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+        using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
         {
           Edycja = dc.__i_CaldeFen_Zapytanias.Single( z =>
               z.id_profilu == id_profilu &&
@@ -495,7 +495,7 @@ namespace i_CaldeFen
               bOk = Pomocne.Pomocne.RunSQL( sqlconnection, String.Format( "EXEC  [dbo].[__i-CaldeFen_Zapytania_Dodaj] {0}", id_profilu ), true );
               if( bOk )
               {
-                using( DataClasses1DataContext dc = new DataClasses1DataContext( sConStr ) )
+                using( DataClassesGTDataContext dc = new DataClassesGTDataContext( sConStr ) )
                 {
                   radGVKolumny.DataSource = dc.__i_CaldeFen_Zapytanias.Where( z => z.id_profilu == id_profilu && z.Kolejnosc > 0 ).OrderBy( z => z.Kolejnosc );
                 }

@@ -17,7 +17,7 @@ namespace i_CaldeFen
     /// <summary>
     /// Przedział dat od - do.
     /// </summary>
-    public class PrzedaialDat
+    public class PrzedzialDat
     {
         public DateTime Od { get; set; }
         public DateTime Do { get; set; }

@@ -32,7 +32,7 @@ namespace i_CaldeFen
 
         private void radBtnZapisz_Click(object sender, EventArgs e)
         {
-            ctrlParametryZD1.ctrlZamowienia_Save();
+            ctrlParametryZD1.ctrlParametryZD_Save();
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -207,7 +207,7 @@ namespace i_CaldeFen
             this.gvDane.TabIndex = 0;
             this.gvDane.ValueChanged += new System.EventHandler(this.gvDane_ValueChanged);
             this.gvDane.SelectionChanged += new System.EventHandler(this.gvDane_SelectionChanged);
-            this.gvDane.Click += new System.EventHandler(this.MasterTemplate_Click);
+            this.gvDane.Click += new System.EventHandler(this.gvDane_Click);
             this.gvDane.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gvDane_KeyUp);
             // 
             // radBtnParametry

@@ -67,10 +67,10 @@ namespace i_CaldeFen
             LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider = new PomocneRad.PL_RadMessageLocalizationProvider();
         }
 
-        public void ZasilenieKontrolek(ref InsERT.Subiekt Sfera, string sConSting, bool CzyDemo = true, int LimitDemo = 10, int id_usera = 0)
+        public void ZasilenieKontrolek(ref InsERT.Subiekt Sfera, string sConString, bool CzyDemo = true, int LimitDemo = 10, int id_usera = 0)
         {            
             bLadowanie = true;
-            this.sConStr = sConSting;
+            this.sConStr = sConString;
             SferaGT = Sfera;
             this.CzyDemo = CzyDemo;
             this.LimitDemo = LimitDemo;
@@ -100,10 +100,10 @@ namespace i_CaldeFen
         /// Navireo overload. CzyDemo and LimitDemo are not touched, so a fresh control stays out of
         /// demo mode.
         /// </summary>
-        public void ZasilenieKontrolek(ref InsERT.Navireo Navireo, string sConSting)
+        public void ZasilenieKontrolek(ref InsERT.Navireo Navireo, string sConString)
         {
             bLadowanie = true;
-            this.sConStr = sConSting;
+            this.sConStr = sConString;
             oNavireo = Navireo;
             this.id_usera = oNavireo.OperatorId;            
             ZasilListy();
@@ -140,7 +140,7 @@ namespace i_CaldeFen
                     ctrlProfile1.UstawRodzica(this);
                     ctrlProfile1.ZasilListe();
 
-                    using (DataClasses1DataContext _dc = new DataClasses1DataContext(sConStr))
+                    using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(sConStr))
                     {
                         radCDDLGrupa.Items.Clear();
                         // Each list is cleared first so that calling ZasilListy again does not
@@ -309,7 +309,7 @@ namespace i_CaldeFen
         private String KolumnyMiarMagazynu(String CS)
         {
             List<String> ret = new List<string>();
-            using (DataClasses1DataContext _dc = new DataClasses1DataContext(CS))
+            using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(CS))
             {
                 _dc.__i_CaldeFen_Zapytanias.Where(z => z.id_profilu == Settings.Default.AktywnyProfil && z.Typ == 2 && z.Aktywne == true).ToList().ForEach(z =>
                 {
@@ -338,7 +338,7 @@ namespace i_CaldeFen
 
         private String KolumnyDater(String CS)
         {
-            using (DataClasses1DataContext _dc = new DataClasses1DataContext(CS))
+            using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(CS))
             {
                 List<String> ret = new List<string>();
                 // The try spans the whole loop. An InvalidOperationException raised while reading
@@ -367,7 +367,7 @@ namespace i_CaldeFen
 
         private String KolumnyWyr(String CS)
         {
-            using (DataClasses1DataContext _dc = new DataClasses1DataContext(CS))
+            using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(CS))
             {
                 try
                 {
@@ -419,7 +419,7 @@ namespace i_CaldeFen
 
         private String KolumnyStale(String cs)
         {
-            using (DataClasses1DataContext _dc = new DataClasses1DataContext(cs))
+            using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(cs))
             {                
                 // Non-editable rows are taken even when inactive. FormatujGrida uses the same
                 // Aktywne/Edytowalna condition, so every Typ 0 column it formats is present in the
@@ -676,7 +676,7 @@ namespace i_CaldeFen
                  gvDane.Columns["Check"].Width = 20;
                  gvDane.Columns["Check"].AutoSizeMode = BestFitColumnMode.AllCells;
                 
-                 using (DataClasses1DataContext _dc = new DataClasses1DataContext(sConStr))
+                 using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(sConStr))
                  {
                      Int32 num = 0;
                      _dc.__i_CaldeFen_Zapytanias.Where(z => z.id_profilu == Settings.Default.AktywnyProfil && (z.Aktywne == true || z.Edytowalna == false)).OrderBy(z => z.Kolejnosc).ToList().ForEach(z => 
@@ -758,7 +758,7 @@ namespace i_CaldeFen
              }
         }
 
-        private void MasterTemplate_Click(object sender, EventArgs e)
+        private void gvDane_Click(object sender, EventArgs e)
         {
 
         }
@@ -872,7 +872,7 @@ namespace i_CaldeFen
         {
             try
             {
-                using (DataClasses1DataContext _dc = new DataClasses1DataContext(sConStr))
+                using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(sConStr))
                 {
                     __i_CaldeFen_Profile p = _dc.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == Settings.Default.AktywnyProfil);
                     // Every error is swallowed, including a missing profile. The grid then keeps
@@ -1014,7 +1014,7 @@ namespace i_CaldeFen
         {
             if (args.ToggleState == ToggleState.On)
             {                
-                using (DataClasses1DataContext _dc = new DataClasses1DataContext(sConStr))
+                using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(sConStr))
                 {
                     // The profile must hold a "Check" row, otherwise SingleOrDefault yields null
                     // and reading Kryteria throws.
@@ -1033,7 +1033,7 @@ namespace i_CaldeFen
         {
             if (args.ToggleState == ToggleState.On)
             {
-                using (DataClasses1DataContext _dc = new DataClasses1DataContext(sConStr))
+                using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(sConStr))
                 {
                     // The profile must hold an "IleDoZam" row, otherwise reading Kryteria throws.
                     gvDane.Columns["IleDoZam"].Expression = _dc.__i_CaldeFen_Zapytanias.SingleOrDefault(z => z.id_profilu == Settings.Default.AktywnyProfil && z.Nazwa == "IleDoZam").Kryteria;
@@ -1076,7 +1076,7 @@ namespace i_CaldeFen
                 
         public void ZapiszUstawieniaFiltrow()
         {
-            using (DataClasses1DataContext _dc = new DataClasses1DataContext(sConStr))
+            using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(sConStr))
             {
                 // The active profile must exist, because p is used without a check. Writes the
                 // comma-separated format ZasilListy reads back: checked 3 and 7 give "3,7", and
@@ -1201,8 +1201,8 @@ namespace i_CaldeFen
                     IdTow = Convert.ToInt32(z.Cells["tw_Id"].Value),
                     Ilosc = Convert.ToDecimal(z.Cells["IleDoZam"].Value),
                     JMZ = z.Cells["JMZ"].Value.ToString(),
-                    Dostawca = Convert.ToInt32(Rozszezenia.DefautIfDbNull(z.Cells["tw_IdPodstDostawca"].Value, "0")),
-                    Producent = Convert.ToInt32(Rozszezenia.DefautIfDbNull(z.Cells["tw_IdProducenta"].Value, "0"))
+                    Dostawca = Convert.ToInt32(Rozszerzenia.DefaultIfDbNull(z.Cells["tw_IdPodstDostawca"].Value, "0")),
+                    Producent = Convert.ToInt32(Rozszerzenia.DefaultIfDbNull(z.Cells["tw_IdProducenta"].Value, "0"))
                 });
 
 

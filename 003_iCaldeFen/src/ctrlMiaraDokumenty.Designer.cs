@@ -194,7 +194,7 @@ namespace i_CaldeFen
             this.radSEDo.Size = new System.Drawing.Size(40, 20);
             this.radSEDo.TabIndex = 48;
             this.radSEDo.TabStop = false;
-            this.radSEDo.ValueChanged += new System.EventHandler(this.PrzeliczDyty_ValueChanged);
+            this.radSEDo.ValueChanged += new System.EventHandler(this.PrzeliczDaty_ValueChanged);
             // 
             // radDTPDo
             // 
@@ -206,7 +206,7 @@ namespace i_CaldeFen
             this.radDTPDo.TabStop = false;
             this.radDTPDo.Text = "2016-03-04";
             this.radDTPDo.Value = new System.DateTime(2016, 3, 4, 13, 1, 21, 806);
-            this.radDTPDo.ValueChanged += new System.EventHandler(this.PrzeliczDyty_ValueChanged);
+            this.radDTPDo.ValueChanged += new System.EventHandler(this.PrzeliczDaty_ValueChanged);
             // 
             // radDDLOd
             // 
@@ -224,7 +224,7 @@ namespace i_CaldeFen
             this.radSEOd.Size = new System.Drawing.Size(40, 20);
             this.radSEOd.TabIndex = 42;
             this.radSEOd.TabStop = false;
-            this.radSEOd.ValueChanged += new System.EventHandler(this.PrzeliczDyty_ValueChanged);
+            this.radSEOd.ValueChanged += new System.EventHandler(this.PrzeliczDaty_ValueChanged);
             // 
             // radDTPOd
             // 
@@ -236,7 +236,7 @@ namespace i_CaldeFen
             this.radDTPOd.TabStop = false;
             this.radDTPOd.Text = "2016-03-04";
             this.radDTPOd.Value = new System.DateTime(2016, 3, 4, 13, 1, 21, 806);
-            this.radDTPOd.ValueChanged += new System.EventHandler(this.PrzeliczDyty_ValueChanged);
+            this.radDTPOd.ValueChanged += new System.EventHandler(this.PrzeliczDaty_ValueChanged);
             // 
             // radDDLRodzajDok
             // 
@@ -245,7 +245,7 @@ namespace i_CaldeFen
             this.radDDLRodzajDok.Name = "radDDLRodzajDok";
             this.radDDLRodzajDok.Size = new System.Drawing.Size(340, 20);
             this.radDDLRodzajDok.TabIndex = 37;
-            this.radDDLRodzajDok.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList2_SelectedIndexChanged);
+            this.radDDLRodzajDok.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDDLRodzajDok_SelectedIndexChanged);
             // 
             // label7
             // 
@@ -334,8 +334,8 @@ namespace i_CaldeFen
             this.Controls.Add(this.radGroupBox1);
             this.Name = "ctrlMiaraDokumeny";
             this.Size = new System.Drawing.Size(470, 190);
-            this.Load += new System.EventHandler(this.UserControl2_Load);
-            this.Click += new System.EventHandler(this.UserControl2_Click);
+            this.Load += new System.EventHandler(this.ctrlMiaraDokumenty_Load);
+            this.Click += new System.EventHandler(this.ctrlMiaraDokumenty_Click);
             ((System.ComponentModel.ISupportInitialize)(this.radLabel3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGroupBox1)).EndInit();
             this.radGroupBox1.ResumeLayout(false);

@@ -29,7 +29,7 @@ namespace i_CaldeFen
 
             radDDLRodzajDok.Items.Add("Dokumenty magazynowe");
             radDDLRodzajDok.Items.Add("Dokumenty handlowe");
-            // Selecting the first kind fires radDropDownList2_SelectedIndexChanged, which fills
+            // Selecting the first kind fires radDDLRodzajDok_SelectedIndexChanged, which fills
             // the document type list with the warehouse types.
             radDDLRodzajDok.SelectedIndex = 0;
         }
@@ -105,11 +105,11 @@ namespace i_CaldeFen
             if (x.Flaga != null && x.Flaga.Length > 0)
                 radCDDLFlaga.Items.Join(x.Flaga, z => Convert.ToInt32(z.Value), z => z, (a, b) => (RadCheckedListDataItem)a).ToList().ForEach(z => z.Checked = true);
         }
-        public PrzedaialDat Data()
-        { return PrzeliczDyty_ValueChanged(); }
-        private void PrzeliczDyty_ValueChanged(object sender, EventArgs e)
+        public PrzedzialDat Data()
+        { return PrzeliczDaty(); }
+        private void PrzeliczDaty_ValueChanged(object sender, EventArgs e)
         {
-            PrzeliczDyty_ValueChanged();
+            PrzeliczDaty();
         }
         /// <summary>
         /// Shifts the date back by il units. A quarter is three months. AddMonths clamps to the
@@ -133,7 +133,7 @@ namespace i_CaldeFen
                     return d;
             }
         }
-        PrzedaialDat PrzeliczDyty_ValueChanged()
+        PrzedzialDat PrzeliczDaty()
         {
             DateTime O = DateTime.Today;
             DateTime D = DateTime.Today;
@@ -146,7 +146,7 @@ namespace i_CaldeFen
                 D = PrzesunDate(radRBDataWskazanaDo.IsChecked ? radDTPDo.Value : DateTime.Today, Convert.ToInt32(radSEDo.Value), (Okres)radDDLDo.SelectedValue);
             }
             radLabel3.Text = "Przedział: " + O.ToShortDateString() + " -- " + D.ToShortDateString();
-            return new PrzedaialDat()
+            return new PrzedzialDat()
             {
                 Do = D,
                 Od = O
@@ -157,7 +157,7 @@ namespace i_CaldeFen
 
         }
 
-        private void UserControl2_Load(object sender, EventArgs e)
+        private void ctrlMiaraDokumenty_Load(object sender, EventArgs e)
         {
             // Computes the label once on load from the designer defaults.
             radCheckBox2_ToggleStateChanged(sender, null);
@@ -173,24 +173,24 @@ namespace i_CaldeFen
 
         }
 
-        private void UserControl2_Click(object sender, EventArgs e)
+        private void ctrlMiaraDokumenty_Click(object sender, EventArgs e)
         {
 
         }
 
         private void radCheckBox2_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
-            PrzeliczDyty_ValueChanged(sender, args);
+            PrzeliczDaty_ValueChanged(sender, args);
         }
 
         private void radDropDownList1_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-            PrzeliczDyty_ValueChanged(sender, e);
+            PrzeliczDaty_ValueChanged(sender, e);
         }
 
         private void radCheckBox1_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
-            PrzeliczDyty_ValueChanged(sender, args);
+            PrzeliczDaty_ValueChanged(sender, args);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace i_CaldeFen
 
         }
 
-        private void radDropDownList2_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
+        private void radDDLRodzajDok_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             // Changing the kind discards every checked type.
             radCDDLTypyDok.Items.Clear();
@@ -305,7 +305,7 @@ namespace i_CaldeFen
 
         private void radDateTimePicker2_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            PrzeliczDyty_ValueChanged(sender, args);
+            PrzeliczDaty_ValueChanged(sender, args);
         }
         public String ToXml() { return Ustawienia().ToXml(); }
         public void FromXml(String x) { Zasil(DaterSetings.FromXml(x)); }
@@ -316,12 +316,12 @@ namespace i_CaldeFen
 
         private void radRBDataWskazanaOd_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
-            PrzeliczDyty_ValueChanged();
+            PrzeliczDaty();
         }
 
         private void radDDLOd_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-            PrzeliczDyty_ValueChanged();
+            PrzeliczDaty();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace i_CaldeFen
         {
             this.radLabel2 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
-            this.radCBWyswietlacDokuemnt = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCBWyswietlacDokument = new Telerik.WinControls.UI.RadCheckBox();
             this.radDDLMagazyn = new Telerik.WinControls.UI.RadDropDownList();
             this.radDDLCena = new Telerik.WinControls.UI.RadDropDownList();
             this.radDDLKontrahent = new Telerik.WinControls.UI.RadDropDownList();
@@ -30,7 +30,7 @@ namespace i_CaldeFen
             this.radGroupBox1 = new Telerik.WinControls.UI.RadGroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radCBWyswietlacDokuemnt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radCBWyswietlacDokument)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radDDLMagazyn)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radDDLCena)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radDDLKontrahent)).BeginInit();
@@ -58,14 +58,14 @@ namespace i_CaldeFen
             this.radLabel1.TabIndex = 16;
             this.radLabel1.Text = "Cena";
             // 
-            // radCBWyswietlacDokuemnt
+            // radCBWyswietlacDokument
             // 
-            this.radCBWyswietlacDokuemnt.Location = new System.Drawing.Point(3, 129);
-            this.radCBWyswietlacDokuemnt.Name = "radCBWyswietlacDokuemnt";
-            this.radCBWyswietlacDokuemnt.Size = new System.Drawing.Size(194, 18);
-            this.radCBWyswietlacDokuemnt.TabIndex = 15;
-            this.radCBWyswietlacDokuemnt.Text = "Wyświetl dokument po utworzeniu";
-            this.radCBWyswietlacDokuemnt.ToggleStateChanging += new Telerik.WinControls.UI.StateChangingEventHandler(this.radCheckBox1_ToggleStateChanging);
+            this.radCBWyswietlacDokument.Location = new System.Drawing.Point(3, 129);
+            this.radCBWyswietlacDokument.Name = "radCBWyswietlacDokument";
+            this.radCBWyswietlacDokument.Size = new System.Drawing.Size(194, 18);
+            this.radCBWyswietlacDokument.TabIndex = 15;
+            this.radCBWyswietlacDokument.Text = "Wyświetl dokument po utworzeniu";
+            this.radCBWyswietlacDokument.ToggleStateChanging += new Telerik.WinControls.UI.StateChangingEventHandler(this.radCBWyswietlacDokument_ToggleStateChanging);
             // 
             // radDDLMagazyn
             // 
@@ -151,15 +151,15 @@ namespace i_CaldeFen
             this.Controls.Add(this.radProgressBar1);
             this.Controls.Add(this.radLabel2);
             this.Controls.Add(this.radLabel1);
-            this.Controls.Add(this.radCBWyswietlacDokuemnt);
+            this.Controls.Add(this.radCBWyswietlacDokument);
             this.Controls.Add(this.radDDLMagazyn);
             this.Controls.Add(this.radDDLCena);
             this.Name = "ctrlParametryZD";
             this.Size = new System.Drawing.Size(330, 175);
-            this.Load += new System.EventHandler(this.ctrlZamowienia_Load);
+            this.Load += new System.EventHandler(this.ctrlParametryZD_Load);
             ((System.ComponentModel.ISupportInitialize)(this.radLabel2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radCBWyswietlacDokuemnt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radCBWyswietlacDokument)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radDDLMagazyn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radDDLCena)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radDDLKontrahent)).EndInit();
@@ -179,7 +179,7 @@ namespace i_CaldeFen
 
         private Telerik.WinControls.UI.RadLabel radLabel2;
         private Telerik.WinControls.UI.RadLabel radLabel1;
-        private Telerik.WinControls.UI.RadCheckBox radCBWyswietlacDokuemnt;
+        private Telerik.WinControls.UI.RadCheckBox radCBWyswietlacDokument;
         private Telerik.WinControls.UI.RadDropDownList radDDLMagazyn;
         private Telerik.WinControls.UI.RadDropDownList radDDLCena;
         private Telerik.WinControls.UI.RadDropDownList radDDLKontrahent;

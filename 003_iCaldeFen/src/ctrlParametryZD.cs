@@ -107,7 +107,7 @@ namespace i_CaldeFen
                 {
                     // A key of zero or less means no contractor. Such groups are skipped when
                     // saving automatically and are only made when the document is shown.
-                    if (g.Key <= 0 && !radCBWyswietlacDokuemnt.Checked) { continue; }
+                    if (g.Key <= 0 && !radCBWyswietlacDokument.Checked) { continue; }
 
 
                     try
@@ -152,7 +152,7 @@ namespace i_CaldeFen
                     {
                         // With display on, a contractor that cannot be set only warns, and the
                         // order still opens. Without display the group is dropped.
-                        if (radCBWyswietlacDokuemnt.Checked)
+                        if (radCBWyswietlacDokument.Checked)
                             RadMessageBox.Show(this, "Nie można ustawić kontrahenta", "Uwaga", MessageBoxButtons.OK, RadMessageIcon.Error);
                         else
                             throw new Exception("Nie można ustawić kontrahenta");
@@ -192,7 +192,7 @@ namespace i_CaldeFen
 
 
 
-                    if (radCBWyswietlacDokuemnt.Checked)
+                    if (radCBWyswietlacDokument.Checked)
                     {
                         sOkienko = "Zamówienia do dostawcy";
                         // Started just before Wyswietl. The thread waits 250 ms, then brings the
@@ -260,7 +260,7 @@ namespace i_CaldeFen
                 Pomocne.Window.ForceWindowToForeground(winid.Value);
             }
         }
-        private void radCheckBox1_ToggleStateChanging(object sender, Telerik.WinControls.UI.StateChangingEventArgs args)
+        private void radCBWyswietlacDokument_ToggleStateChanging(object sender, Telerik.WinControls.UI.StateChangingEventArgs args)
         {
             // Asks for confirmation only when switching off. Choosing Cancel keeps the box
             // checked.
@@ -269,9 +269,9 @@ namespace i_CaldeFen
         }
 
         #region Ustawienia
-        private void ctrlZamowienia_Load(object sender, EventArgs e)
+        private void ctrlParametryZD_Load(object sender, EventArgs e)
         {
-            using (DataClasses1DataContext DB = new DataClasses1DataContext(this.sConStr))
+            using (DataClassesGTDataContext DB = new DataClassesGTDataContext(this.sConStr))
             {
                 __i_CaldeFen_Profile profil = DB.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == this.id_profilu);
 
@@ -290,13 +290,13 @@ namespace i_CaldeFen
                     }
                 PomocneRad.PomocneDropDownList.UstawWybrany(ref radDDLMagazyn, Convert.ToInt32(profil.ZD_DomyslnyMagazynID));
                 PomocneRad.PomocneDropDownList.UstawWybrany(ref radDDLCena, Convert.ToInt32(profil.ZD_DomyslnaCena));
-                radCBWyswietlacDokuemnt.Checked = Convert.ToBoolean(profil.ZD_PokazywacZD);
+                radCBWyswietlacDokument.Checked = Convert.ToBoolean(profil.ZD_PokazywacZD);
             }
         }
 
-        public void ctrlZamowienia_Save()
+        public void ctrlParametryZD_Save()
         {
-            using (DataClasses1DataContext DB = new DataClasses1DataContext(this.sConStr))
+            using (DataClassesGTDataContext DB = new DataClassesGTDataContext(this.sConStr))
             {
                 __i_CaldeFen_Profile profil = DB.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == this.id_profilu);
                 // Writes the same codes that Load reads: -1 supplier, 0 producer, otherwise the
@@ -313,7 +313,7 @@ namespace i_CaldeFen
                 profil.ZD_DomyslnaCena = Convert.ToInt32(radDDLCena.SelectedValue);
 
                 // Stored as 0 or 1.
-                profil.ZD_PokazywacZD = Convert.ToInt32(radCBWyswietlacDokuemnt.Checked);
+                profil.ZD_PokazywacZD = Convert.ToInt32(radCBWyswietlacDokument.Checked);
 
                 DB.SubmitChanges();
             }

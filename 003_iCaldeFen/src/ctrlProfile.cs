@@ -51,7 +51,7 @@ namespace i_CaldeFen
             bLadowanie = true;
             try
             {
-                using (DataClasses1DataContext _dc = new DataClasses1DataContext(ConnectionString))
+                using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(ConnectionString))
                 {
                     var profile = _dc.__i_CaldeFen_Profiles.Where(z => z.id_wlasciciela == null || z.id_wlasciciela == id_usera).OrderBy(z => z.Nazwa).ToList();
 
@@ -104,7 +104,7 @@ namespace i_CaldeFen
                 return;
             try
             {
-                using (DataClasses1DataContext _dc = new DataClasses1DataContext(ConnectionString))
+                using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(ConnectionString))
                 {
                     // Parametry zamówień są przejmowane z profilu aktywnego.
                     __i_CaldeFen_Profile wzor = _dc.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == Settings.Default.AktywnyProfil);
@@ -157,7 +157,7 @@ namespace i_CaldeFen
                     cnn.Open();
                     cmd.ExecuteNonQuery();
                 }
-                using (DataClasses1DataContext _dc = new DataClasses1DataContext(ConnectionString))
+                using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(ConnectionString))
                 {
                     _dc.__i_CaldeFen_Profiles.DeleteOnSubmit(_dc.__i_CaldeFen_Profiles.Single(z => z.id_profilu == id_profilu));
                     _dc.SubmitChanges();
@@ -179,7 +179,7 @@ namespace i_CaldeFen
         {
             if (bLadowanie)
                 return;
-            using (DataClasses1DataContext _dc = new DataClasses1DataContext(ConnectionString))
+            using (DataClassesGTDataContext _dc = new DataClassesGTDataContext(ConnectionString))
             {
                 __i_CaldeFen_Profile p = _dc.__i_CaldeFen_Profiles.SingleOrDefault(z => z.id_profilu == Settings.Default.AktywnyProfil);
                 if (p != null)

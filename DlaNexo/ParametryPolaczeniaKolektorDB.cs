@@ -175,7 +175,7 @@ namespace DlaNexo
                             {
                                 while (sqlReader.Read())
                                 {
-                                    string sBazaSprawdzana = (string)sqlReader["name"].ToString();
+                                    string sBazaSprawdzana = sqlReader["name"].ToString();
                                     radBazyDanych.Items.Add(sBazaSprawdzana);
                                 }
                             }

@@ -289,7 +289,7 @@ namespace PomocneRad
         {
             for (int i = 0; i < Lista.Items.Count; i++)
             {
-                if (Convert.ToString(Lista.Items[i].Text) == sTekst)
+                if (Lista.Items[i].Text == sTekst)
                 {
                     Lista.SelectedIndex = i;
                     return;
@@ -302,7 +302,7 @@ namespace PomocneRad
             {
                 if (bPelny)
                 {
-                    if (Convert.ToString(Lista.Items[i].Text) == sTekst)
+                    if (Lista.Items[i].Text == sTekst)
                     {
                         Lista.SelectedIndex = i;
                         return;
@@ -312,7 +312,7 @@ namespace PomocneRad
                 {
                     // Contains is case-sensitive, and the first item whose text holds sTekst wins.
                     // An empty sTekst matches the first item.
-                    if (Convert.ToString(Lista.Items[i].Text).Contains(sTekst))
+                    if (Lista.Items[i].Text.Contains(sTekst))
                     {
                         Lista.SelectedIndex = i;
                         return;

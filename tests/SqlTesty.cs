@@ -55,8 +55,8 @@ namespace Tests
         {
             using (SqlConnection c = Baza.Otworz())
             {
-                Assert.Equal(8, P.DajIdTowaruDlSymbolu(c, "KL-01"));
-                Assert.Equal(-1, P.DajIdTowaruDlSymbolu(c, "NIE-MA"));
+                Assert.Equal(8, P.DajIdTowaruDlaSymbolu(c, "KL-01"));
+                Assert.Equal(-1, P.DajIdTowaruDlaSymbolu(c, "NIE-MA"));
             }
         }
 

@@ -176,7 +176,7 @@ namespace Przyklady
                     Console.WriteLine("{0} dni: {1:yyyy-MM-dd}", P.DajIloscDniDlaTerminuPlatnosci(cn, int.Parse(a[1])), P.DajTerminPlatnosciDla(cn, int.Parse(a[1]), DateTime.Parse(a[2], CultureInfo.InvariantCulture)));
                     break;
                 case "towar-symbol":
-                    Console.WriteLine(P.DajIdTowaruDlSymbolu(cn, a[1]));
+                    Console.WriteLine(P.DajIdTowaruDlaSymbolu(cn, a[1]));
                     break;
                 case "prawo":
                     Console.WriteLine(a.Length > 4 ? P.UserMaPrawoDo(cn, int.Parse(a[1]), a[2], a[3], int.Parse(a[4])) : P.UserMaPrawoDo(cn, int.Parse(a[1]), a[2], a[3]));

@@ -656,7 +656,7 @@ namespace Pomocne
         /// Szuka towaru o podanym symbolu
         /// </summary>
         /// <param name="sSymbol"></param>
-        public static int DajIdTowaruDlSymbolu(SqlConnection connection, string sSymbol)
+        public static int DajIdTowaruDlaSymbolu(SqlConnection connection, string sSymbol)
         {
             // -1 means no product has this symbol or the lookup failed. When several share a
             // symbol, the first row read wins.

@@ -3,7 +3,7 @@ namespace i_KurierBRITEREX
     static class Extend
     {
         //Metoda rozszerzajaca
-        public static string isNullOrEnpty(this string x, string def)
+        public static string isNullOrEmpty(this string x, string def)
         {
             // Returns def for both null and empty input.
             if (string.IsNullOrEmpty(x))

@@ -5,6 +5,6 @@
 set -e
 cd "$(dirname "$0")"
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll -i i_CaldeFen/sql/i_CaldeFen.sql -d Nexo_Demo
-cd 004_Pomocne/src/i_CaldeFen_Nexo/bin/Debug/net48
+cd i_CaldeFen_Nexo/bin/Debug/net48
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then exec mono i_CaldeFen_Nexo.exe; else exec xvfb-run -a mono i_CaldeFen_Nexo.exe; fi

@@ -300,9 +300,9 @@ namespace NexoHelperClass.Core
                 }
                 else
                 {
-                    var jakadaJM = towar.JednostkiMiary.PobierzPodstawowaJednostkaMiary().JednostkaMiary;
+                    var podstawowaJM = towar.JednostkiMiary.PobierzPodstawowaJednostkaMiary().JednostkaMiary;
 
-                    if (odnaleziona.Dane.Id != jakadaJM.Id)
+                    if (odnaleziona.Dane.Id != podstawowaJM.Id)
                     {
                         towar.JednostkiMiary.DodajPodstawowaJednostkeMiary(odnaleziona.Dane);
                     }
@@ -391,16 +391,16 @@ namespace NexoHelperClass.Core
             
             if (cecha != null)
             {
-                var towaryZGrupyECN = cecha.Asortymenty;
+                var towaryZCechy = cecha.Asortymenty;
 
                 //Jeżeli lista nie została przesłana to dodaj wszystkie z cechy
                 if (listaPrzeslana == null)
                 {
-                    towaryListOut = towaryZGrupyECN.Select(t => t.Id).ToList<Int32>();
+                    towaryListOut = towaryZCechy.Select(t => t.Id).ToList<Int32>();
                 }
                 else //Dodaj tylko towary, które są na przesłanej liście
                 {
-                    towaryListOut = towaryZGrupyECN.Where(asor => listaPrzeslana.Contains(asor.Id)).Select(t => t.Id).ToList<Int32>();
+                    towaryListOut = towaryZCechy.Where(asor => listaPrzeslana.Contains(asor.Id)).Select(t => t.Id).ToList<Int32>();
                 }
             }
             return towaryListOut;
@@ -423,16 +423,16 @@ namespace NexoHelperClass.Core
 
             if (grupa != null)
             {
-                var towaryZGrupyECN = grupa.Asortymenty;
+                var towaryZGrupy = grupa.Asortymenty;
 
                 //Jeżeli lista nie została przesłana to dodaj wszystkie z grupy
                 if (listaPrzeslana == null)
                 {
-                    towaryListOut = towaryZGrupyECN.Select(t => t.Id).ToList<Int32>();
+                    towaryListOut = towaryZGrupy.Select(t => t.Id).ToList<Int32>();
                 }
                 else //Dodaj tylko towary, które są na przesłanej liście
                 {
-                    towaryListOut = towaryZGrupyECN.Where(asor => listaPrzeslana.Contains(asor.Id)).Select(t => t.Id).ToList<Int32>();
+                    towaryListOut = towaryZGrupy.Where(asor => listaPrzeslana.Contains(asor.Id)).Select(t => t.Id).ToList<Int32>();
                 }
             }
             return towaryListOut;

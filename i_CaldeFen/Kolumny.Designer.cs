@@ -261,7 +261,7 @@ namespace i_CaldeFen
       this.radBtnDodajKolumne.Size = new System.Drawing.Size( 135, 24 );
       this.radBtnDodajKolumne.TabIndex = 7;
       this.radBtnDodajKolumne.Text = "Dodaj kolumnę";
-      this.radBtnDodajKolumne.Click += new System.EventHandler( this.radBDodaj_Click );
+      this.radBtnDodajKolumne.Click += new System.EventHandler( this.radBtnDodajKolumne_Click );
       // 
       // radBtnZapisz
       // 
@@ -271,7 +271,7 @@ namespace i_CaldeFen
       this.radBtnZapisz.Size = new System.Drawing.Size( 60, 24 );
       this.radBtnZapisz.TabIndex = 8;
       this.radBtnZapisz.Text = "Zapisz";
-      this.radBtnZapisz.Click += new System.EventHandler( this.radBZapisz_Click );
+      this.radBtnZapisz.Click += new System.EventHandler( this.radBtnZapisz_Click );
       // 
       // radBtnAnuluj
       // 
@@ -281,7 +281,7 @@ namespace i_CaldeFen
       this.radBtnAnuluj.Size = new System.Drawing.Size( 60, 24 );
       this.radBtnAnuluj.TabIndex = 9;
       this.radBtnAnuluj.Text = "Anuluj";
-      this.radBtnAnuluj.Click += new System.EventHandler( this.radBAnuluj_Click );
+      this.radBtnAnuluj.Click += new System.EventHandler( this.radBtnAnuluj_Click );
       // 
       // radDDLTyp
       // 
@@ -451,7 +451,7 @@ namespace i_CaldeFen
       this.radBtnPrzywrocDomyslne.Size = new System.Drawing.Size( 135, 24 );
       this.radBtnPrzywrocDomyslne.TabIndex = 25;
       this.radBtnPrzywrocDomyslne.Text = "Przywróć domyślne";
-      this.radBtnPrzywrocDomyslne.Click += new System.EventHandler( this.radBtnDomyslne_Click );
+      this.radBtnPrzywrocDomyslne.Click += new System.EventHandler( this.radBtnPrzywrocDomyslne_Click );
       // 
       // radBtnZastosujUstawienia
       // 

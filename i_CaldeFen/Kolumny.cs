@@ -9,7 +9,7 @@ namespace i_CaldeFen
 {
   public partial class Kolumny : RadForm
   {
-    #region Zmienene
+    #region Zmienne
     /// <summary>
     /// The criteria editor currently in Kontener, or null when the selected type has none. Saving
     /// an edit with null keeps the row's stored criteria.
@@ -113,13 +113,13 @@ namespace i_CaldeFen
       }
       // The designer caps the spinner at 1, so the cap is raised here to accept any position.
       radSEKolejnosc.Maximum = decimal.MaxValue;
-      radDDLTyp.Items.AddRange( Typ.Typs.ToList().Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
+      radDDLTyp.Items.AddRange( Typ.Typs.Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
       // Setting the index fires radDDLTyp_SelectedIndexChanged, which builds the first criteria
       // editor.
       radDDLTyp.SelectedIndex = 0;
 
       radDDLFormatowanie.Items.AddRange( Format.Formats.Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
-      // The empty format is appended last. radBDodaj_Click relies on this when it picks
+      // The empty format is appended last. radBtnDodajKolumne_Click relies on this when it picks
       // Items.Last().
       radDDLFormatowanie.Items.Add( new RadListDataItem( Format.Empty.Display, Format.Empty.Val ) );
       radDDLFormatowanie.SelectedIndex = 0;
@@ -261,11 +261,11 @@ namespace i_CaldeFen
       }
     }
 
-    private void radBAnuluj_Click( object sender, EventArgs e )
+    private void radBtnAnuluj_Click( object sender, EventArgs e )
     {
       // Adding a column trims the type list, so the full list is restored here.
       radDDLTyp.Items.Clear();
-      radDDLTyp.Items.AddRange( Typ.Typs.ToList().Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
+      radDDLTyp.Items.AddRange( Typ.Typs.Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
 
 
       Edycja = null;
@@ -308,7 +308,7 @@ namespace i_CaldeFen
       var o = Kontener.Controls.OfType<ctrlMiaraDokumenty>().SingleOrDefault();
       if( o != null )//jeżeli to jest kontrolka miary z dokumentów
       {
-        var p = ((ctrlMiaraDokumenty) Kontener.Controls[0]).Data();
+        var p = o.Data();
         if( p.Od > p.Do )
         {
           sError += "Data Od nie może być wieksza od daty Do.\n";
@@ -329,7 +329,7 @@ namespace i_CaldeFen
       }
     }
 
-    private void radBZapisz_Click( object sender, EventArgs e )
+    private void radBtnZapisz_Click( object sender, EventArgs e )
     {
       if( Walidacja() )
       {
@@ -387,9 +387,9 @@ namespace i_CaldeFen
             } );
           }
           dc.SubmitChanges();
-          // Restores the full type list trimmed in radBDodaj_Click.
+          // Restores the full type list trimmed in radBtnDodajKolumne_Click.
           radDDLTyp.Items.Clear();
-          radDDLTyp.Items.AddRange( Typ.Typs.ToList().Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
+          radDDLTyp.Items.AddRange( Typ.Typs.Select( z => new RadListDataItem( z.Display, z.Val ) ).ToArray() );
           radGVKolumny.DataSource = dc.__i_CaldeFen_Zapytanias.Where( z => z.id_profilu == id_profilu && z.Kolejnosc > 0 ).OrderBy( z => z.Kolejnosc );
           Edycja = null;
           bCzySaZmiany = true;
@@ -399,7 +399,7 @@ namespace i_CaldeFen
       }
     }
 
-    private void radBDodaj_Click( object sender, EventArgs e )
+    private void radBtnDodajKolumne_Click( object sender, EventArgs e )
     {
       radDDLTyp.Items.Clear();
       // New columns cannot take the first type in Typ.Typs.
@@ -476,7 +476,7 @@ namespace i_CaldeFen
       }
     }
 
-    private void radBtnDomyslne_Click( object sender, EventArgs e )
+    private void radBtnPrzywrocDomyslne_Click( object sender, EventArgs e )
     {
       if( RadMessageBox.Show( "Czy na pewno chcesz przywrócić ustawienia domyślne?\nSpowoduje to usunięcie wszytkich dodanych kolumn.","Przywracanie", MessageBoxButtons.YesNo, RadMessageIcon.Question )==DialogResult.Yes)
       {

@@ -283,7 +283,7 @@ namespace i_CaldeFen
         /// entry carries its own leading comma, as in ",(expr)", ready to append after a column
         /// list.
         /// </summary>
-        private List<String> KolunmySQL(String CS)
+        private List<String> KolumnySQL(String CS)
         {
             List<string> ret = new List<string>();
 
@@ -386,7 +386,7 @@ namespace i_CaldeFen
             }
         }
 
-        private List<String> PolaWlasneRozrzezoneSQL(String cs)
+        private List<String> PolaWlasneRozszerzoneSQL(String cs)
         {
             List<string> ret = new List<string>();
 
@@ -854,12 +854,12 @@ namespace i_CaldeFen
 
                     cmd.CommandText = "[__i-CaldeFen_Profile_ZmienUstawienia]";
 
-                    SqlParameter prmId_Producenta = new SqlParameter("@id_profilu", System.Data.SqlDbType.Int);
-                    prmId_Producenta.Direction = ParameterDirection.Input;
+                    SqlParameter prmId_Profilu = new SqlParameter("@id_profilu", System.Data.SqlDbType.Int);
+                    prmId_Profilu.Direction = ParameterDirection.Input;
                     // The layout is stored on the active profile, keyed only by its id.
-                    prmId_Producenta.Value = Settings.Default.AktywnyProfil;
+                    prmId_Profilu.Value = Settings.Default.AktywnyProfil;
 
-                    cmd.Parameters.Add(prmId_Producenta);
+                    cmd.Parameters.Add(prmId_Profilu);
 
                     cmd.Parameters.AddWithValue("@Ustawienia", ustawienia);
 
@@ -897,11 +897,11 @@ namespace i_CaldeFen
                     cmd.Connection = cnn;
                     cmd.CommandText = "[__i-CaldeFen_Profile_ZmienUstawienia]";
 
-                    SqlParameter prmId_Producenta = new SqlParameter("@id_profilu", System.Data.SqlDbType.Int);
-                    prmId_Producenta.Direction = ParameterDirection.Input;
-                    prmId_Producenta.Value = Settings.Default.AktywnyProfil;
+                    SqlParameter prmId_Profilu = new SqlParameter("@id_profilu", System.Data.SqlDbType.Int);
+                    prmId_Profilu.Direction = ParameterDirection.Input;
+                    prmId_Profilu.Value = Settings.Default.AktywnyProfil;
 
-                    cmd.Parameters.Add(prmId_Producenta);
+                    cmd.Parameters.Add(prmId_Profilu);
 
                     // Writes an empty settings string, followed by a reload of the grid.
                     cmd.Parameters.AddWithValue("@Ustawienia", "");

@@ -146,7 +146,7 @@ namespace i_CaldeFen
                     try
                     {
                         if (g.Key > 0)
-                            zd.KontrahentId = Convert.ToInt32(g.Key);
+                            zd.KontrahentId = g.Key;
                     }
                     catch
                     {
@@ -170,8 +170,7 @@ namespace i_CaldeFen
                             poz = null;
                         }
 
-                        Int32 TowarID = z.IdTow;
-                        poz = (SuPozycja)Pozycje.Dodaj(TowarID);
+                        poz = (SuPozycja)Pozycje.Dodaj(z.IdTow);
                         poz.Jm = z.JMZ;
                         poz.IloscJm = z.Ilosc;
 
